@@ -15,7 +15,7 @@ namespace MapInterface
             switch (Settings.FuelMap_analogInput_id)
             {
                 case 1:
-                    var point1 = FuelMap.GetMapCoordinate(DataChannels[1].GetValueRaw(true), DataChannels[0].GetValueRaw(), true, 0);
+                    var point1 = FuelMap.GetMapCoordinate(DataChannels[1].GetValueRaw(true), DataChannels[0].GetValueRaw(false), true, 0);
 
                     if (_fuelMapLinePoints.Count < 50)
                     {
@@ -29,7 +29,7 @@ namespace MapInterface
 
                     break;
                 case 2:
-                    var point2 = FuelMap.GetMapCoordinate(DataChannels[2].GetValueRaw(true), DataChannels[0].GetValueRaw(), true, 0);
+                    var point2 = FuelMap.GetMapCoordinate(DataChannels[2].GetValueRaw(true), DataChannels[0].GetValueRaw(false), true, 0);
 
 
                     if (_fuelMapLinePoints.Count < 50)

@@ -1,6 +1,4 @@
 using MapInterface.Classes;
-using OxyPlot;
-using OxyPlot.WindowsForms;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,8 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Windows.Devices.Bluetooth.Advertisement;
-using Windows.Devices.Bluetooth.Rfcomm;
 
 namespace MapInterface
 {

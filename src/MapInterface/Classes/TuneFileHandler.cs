@@ -32,9 +32,9 @@ namespace MapInterface.Classes
         {
             _existingFile = false;
             _edited = false;
-            _tunesFolder = Directory.GetCurrentDirectory() + "\\Projects";
+            _tunesFolder = Path.Combine(Directory.GetCurrentDirectory(), "Projects");
             _filename = "Untitled.efp";
-            _fullFilename = _tunesFolder + "\\" + _filename;
+            _fullFilename = Path.Combine(_tunesFolder, _filename);
             _activeTuneVersion = _parent.SW_VERSION;
 
             if (!Directory.Exists(_tunesFolder)) Directory.CreateDirectory(_tunesFolder);
@@ -123,7 +123,7 @@ namespace MapInterface.Classes
             DialogResult _result = _parent.openFileDialog_tune.ShowDialog();
             string _version = ""; //Tune file version
 
-            if (_result == System.Windows.Forms.DialogResult.Cancel) return OpenResult.Cancel;
+            if (_result == System.Windows.Forms.DialogResult.Cancel) return OpenResult.Canceled;
 
             if (_result == System.Windows.Forms.DialogResult.OK)
             {
@@ -624,7 +624,7 @@ namespace MapInterface.Classes
             _edited = false;
             _tunesFolder = Path.GetDirectoryName(_parent.openFileDialog_tune.FileName);
             _filename = _parent.openFileDialog_tune.SafeFileName;
-            _fullFilename = _tunesFolder + "\\" + _filename;
+            _fullFilename = Path.Combine(_tunesFolder, _filename);
             _activeTuneVersion = _version;
 
             _parent.Settings = new Settings(_parent, newSettings);

@@ -34,9 +34,9 @@ namespace MapInterface.Classes
             _existingFile = false;
             _edited = false;
 
-            _sensorsFolder = Directory.GetCurrentDirectory()+"\\Sensors";
+            _sensorsFolder = Path.Combine(Directory.GetCurrentDirectory(), "Sensors");
             _filename = "Untitled.efs";
-            _fullFilename = _sensorsFolder + "\\" + _filename;
+            _fullFilename = Path.Combine(_sensorsFolder, _filename);
 
             _parent.Text = GetEditorFormTitle();
         }
@@ -139,7 +139,7 @@ namespace MapInterface.Classes
 
             _sensorsFolder = Path.GetDirectoryName(_parent.openFileDialog_sensor.FileName);
             _filename = _parent.openFileDialog_sensor.SafeFileName;
-            _fullFilename = _sensorsFolder + "\\" + _filename;
+            _fullFilename = Path.Combine(_sensorsFolder, _filename);
 
             _parent.Text = GetEditorFormTitle();
             
@@ -278,7 +278,7 @@ namespace MapInterface.Classes
         //Loads sensors to list
         public List<Sensor> LoadSensors()
         {
-            string sensorsFolder = Directory.GetCurrentDirectory() + "\\Sensors";
+            string sensorsFolder = Path.Combine(Directory.GetCurrentDirectory(), "Sensors");
 
             if (!Directory.Exists(sensorsFolder))
             {

@@ -133,9 +133,9 @@ namespace MapInterface.Classes
             _graphEngine = new EngineLog();
 
             // Path
-            _logsFolder = Directory.GetCurrentDirectory() + "\\" + "Logs";
+            _logsFolder = Path.Combine(Directory.GetCurrentDirectory(), "Logs");
             _filename = "Untitled.efl";
-            _fullFilename = _logsFolder + "\\" + _filename;
+            _fullFilename = Path.Combine(_logsFolder, _filename);
 
             // Create folder if not there
             if (Directory.Exists(_logsFolder) == false)
@@ -636,7 +636,7 @@ namespace MapInterface.Classes
 
                 _logsFolder = Path.GetDirectoryName(_parent.openFileDialog_log.FileName);
                 _filename = _parent.openFileDialog_log.SafeFileName;
-                _fullFilename = _logsFolder + "\\" + _filename;
+                _fullFilename = Path.Combine(_logsFolder, _filename);
             }
 
             return successLoad;

@@ -8,9 +8,9 @@ namespace MapInterface
     {
         private void UpdateProgramLayout()
         {
-            if (MapInterface.Classes.Settings.DeviceId == 50 || MapInterface.Classes.Settings.DeviceId == 150)
+            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
             {
-                if (MapInterface.Classes.Settings.DeviceId == 50)
+                if (Settings.DeviceId == 50)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -20,7 +20,7 @@ namespace MapInterface
                         motoProToolStripMenuItem.Checked = false;
                     });
                 }
-                else if (MapInterface.Classes.Settings.DeviceId == 150)
+                else if (Settings.DeviceId == 150)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -66,26 +66,26 @@ namespace MapInterface
                 });
 
 
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[0] = 0;
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[1] = 3;
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[2] = 4;
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[3] = 6;
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[4] = 7;
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[5] = 9;
-                MapInterface.Classes.Settings.DataVisualSlot_DataChannels[6] = 10;
-                DataVisualSlots[0].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[0]]);
-                DataVisualSlots[1].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[1]]);
-                DataVisualSlots[2].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[2]]);
-                DataVisualSlots[3].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[3]]);
-                DataVisualSlots[4].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[4]]);
-                DataVisualSlots[5].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[5]]);
-                DataVisualSlots[6].SetDataChannel(this.DataChannels[MapInterface.Classes.Settings.DataVisualSlot_DataChannels[6]]);
+                Settings.DataVisualSlot_DataChannels[0] = 0;
+                Settings.DataVisualSlot_DataChannels[1] = 3;
+                Settings.DataVisualSlot_DataChannels[2] = 4;
+                Settings.DataVisualSlot_DataChannels[3] = 6;
+                Settings.DataVisualSlot_DataChannels[4] = 7;
+                Settings.DataVisualSlot_DataChannels[5] = 9;
+                Settings.DataVisualSlot_DataChannels[6] = 10;
+                DataVisualSlots[0].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[0]]);
+                DataVisualSlots[1].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[1]]);
+                DataVisualSlots[2].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[2]]);
+                DataVisualSlots[3].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[3]]);
+                DataVisualSlots[4].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[4]]);
+                DataVisualSlots[5].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[5]]);
+                DataVisualSlots[6].SetDataChannel(this.DataChannels[Settings.DataVisualSlot_DataChannels[6]]);
 
                 RenderDataVisualSlots(true);
-                for (int i = 0; i < MapInterface.Classes.Settings.Logging_DataChannels.Count(); i++) {
-                    if (MapInterface.Classes.Settings.Logging_DataChannels[i]
+                for (int i = 0; i < Settings.Logging_DataChannels.Count(); i++) {
+                    if (Settings.Logging_DataChannels[i]
                         && !DataChannels[i].Supports(50) && !DataChannels[i].Supports(150)) {
-                        MapInterface.Classes.Settings.Logging_DataChannels[i] = false;
+                        Settings.Logging_DataChannels[i] = false;
                     }
                 }
                 _log.UpdateLogIndices(_panelLog);
@@ -109,9 +109,9 @@ namespace MapInterface
                 RedrawFuelMapValues();
                 FuelMap.UpdateMapColors(dataGridView_fuelMap);
             }
-            else if (MapInterface.Classes.Settings.DeviceId == 100 || MapInterface.Classes.Settings.DeviceId == 200 || MapInterface.Classes.Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
+            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
             {
-                if (MapInterface.Classes.Settings.DeviceId == 100 || MapInterface.Classes.Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
+                if (Settings.DeviceId == 100 || Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -121,7 +121,7 @@ namespace MapInterface
                         motoProToolStripMenuItem.Checked = false;
                     });                   
                 }
-                else if (MapInterface.Classes.Settings.DeviceId == 200)
+                else if (Settings.DeviceId == 200)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -203,7 +203,7 @@ namespace MapInterface
                             UpdateProgramLayout();
                             break;
                         case 50:
-                            MapInterface.Classes.Settings.DeviceId = 50;
+                            Settings.DeviceId = 50;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -218,7 +218,7 @@ namespace MapInterface
 
                             break;
                         case 150:
-                            MapInterface.Classes.Settings.DeviceId = 150;
+                            Settings.DeviceId = 150;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -233,7 +233,7 @@ namespace MapInterface
 
                             break;
                         case 100:
-                            MapInterface.Classes.Settings.DeviceId = 100;
+                            Settings.DeviceId = 100;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -248,7 +248,7 @@ namespace MapInterface
 
                             break;
                         case 200:
-                            MapInterface.Classes.Settings.DeviceId = 200;
+                            Settings.DeviceId = 200;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -280,7 +280,7 @@ namespace MapInterface
             {
                 if (data.Length == 4)
                 {
-                    MapInterface.Classes.Settings.RPM_mode = data[3];
+                    Settings.RPM_mode = data[3];
                 }
             }
             else if (ins == 61)
@@ -321,7 +321,7 @@ namespace MapInterface
             {
                 if (data.Length == 4)
                 {
-                    MapInterface.Classes.Settings.Injector_dead_time_adjust = data[3];
+                    Settings.Injector_dead_time_adjust = data[3];
                     trackBar_deadTime.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
                         trackBar_deadTime.ValueChanged -= new EventHandler(trackBar_deadTime_ValueChanged);
@@ -430,14 +430,14 @@ namespace MapInterface
             }
             else if (ins == 150)
             {
-                if ((MapInterface.Classes.Settings.DeviceId == 100 || MapInterface.Classes.Settings.DeviceId == 200) && data.Length == 124)
+                if ((Settings.DeviceId == 100 || Settings.DeviceId == 200) && data.Length == 124)
                 {
                     int i = 3;
                     for (var y = 0; y < 11; ++y)
                     {
                         for (var x = 0; x < 11; ++x)
                         {
-                            FuelMap.SetMapValue(x, y, data[i]);
+                            FuelMap.SetMapValue(y, x, data[i]);
                             i++;
                         }
                     }
@@ -446,7 +446,7 @@ namespace MapInterface
                     Render3D();
                     _tuneFileHandler.SetEdited();
                 }
-                else if ((MapInterface.Classes.Settings.DeviceId == 50 || MapInterface.Classes.Settings.DeviceId == 150) && data.Length == 14)
+                else if ((Settings.DeviceId == 50 || Settings.DeviceId == 150) && data.Length == 14)
                 {
                     int i = 3;
                     for (var y = 0; y < 11; ++y)
@@ -533,11 +533,11 @@ namespace MapInterface
                     var analogInput = AnalogInputs.SingleOrDefault(x => x.GetId() == ain);
                     if (analogInput != null)
                     {
-                        MapInterface.Classes.Settings.FuelMap_analogInput_id = ain;
+                        Settings.FuelMap_analogInput_id = ain;
                         comboBox_fuel_map_analog_input.Invoke((EventHandler)delegate (object a, EventArgs b)
                         {
                             comboBox_fuel_map_analog_input.SelectedIndexChanged -= new EventHandler(comboBox_fuel_map_analog_input_SelectedIndexChanged);
-                            comboBox_fuel_map_analog_input.SelectedValue = MapInterface.Classes.Settings.FuelMap_analogInput_id;
+                            comboBox_fuel_map_analog_input.SelectedValue = Settings.FuelMap_analogInput_id;
                             comboBox_fuel_map_analog_input.SelectedIndexChanged += new EventHandler(comboBox_fuel_map_analog_input_SelectedIndexChanged);
                             RefreshFuelMapAnalogIn();
                         });
@@ -554,11 +554,11 @@ namespace MapInterface
                     var analogInput = AnalogInputs.SingleOrDefault(x => x.GetId() == ain);
                     if (analogInput != null)
                     {
-                        MapInterface.Classes.Settings.CompMap_analogInput_id = ain;
+                        Settings.CompMap_analogInput_id = ain;
                         comboBox_comp_map_analog_input.Invoke((EventHandler)delegate (object a, EventArgs b)
                         {
                             comboBox_comp_map_analog_input.SelectedIndexChanged -= new EventHandler(comboBox_comp_map_analog_input_SelectedIndexChanged);
-                            comboBox_comp_map_analog_input.SelectedValue = MapInterface.Classes.Settings.CompMap_analogInput_id;
+                            comboBox_comp_map_analog_input.SelectedValue = Settings.CompMap_analogInput_id;
                             comboBox_comp_map_analog_input.SelectedIndexChanged += new EventHandler(comboBox_comp_map_analog_input_SelectedIndexChanged);
                             RefreshCompMapAnalogIn();
                         });

@@ -8,10 +8,7 @@ using System.IO;
 using System.Diagnostics;
 using Windows.Storage.Streams;
 using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.Rfcomm;
 using Windows.Devices.Enumeration;
-using Windows.Networking.Sockets;
-using Windows.Storage;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using MapInterface.Classes;

@@ -52,6 +52,21 @@ namespace MapInterface.Classes
         public static byte Default_RPM_mode = (byte)RPM_MODE_1;
         public static int Default_DeviceId = -1;
 
+        public enum eDataChannels
+        {
+            MAP_ADDITION = 10,
+            INJ_ACTIVITY = 11,
+            FAULT_CODES_ACTIVE = 12,
+            FAULT_CODES_STORED = 13,
+            ADD_FLAGS = 14,
+            STARTUP_PHASE = 15,
+            WARMUP_HOLD = 16,
+            WARMUP_DECAY = 17,
+            STARTUP_TEMP = 18,
+            CRANK_PULSE_COUNT = 20,
+            CRANK_HOLD_PULSE_COUNT = 21
+        }
+
 
 
         // vars

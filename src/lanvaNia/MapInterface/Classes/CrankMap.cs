@@ -42,8 +42,8 @@ namespace MapInterface.Classes
             _mapColor = new Color[_mapSizeY, _mapSizeX];
             _colorCrankPulseMap = new Color[_mapSizeY];
 
-            _scaleY = new int[_mapSizeY] { -20, -15, -10, -5, 0, 5, 10, 15, 20, 50 };
-            _scaleX = new int[_mapSizeX] { 10, 30, 50, 65, 75, 85 };
+            _scaleY = new int[] { -20, -15, -10, -5, 0, 5, 10, 15, 20, 50 };
+            _scaleX = new int[] { 10, 30, 50, 65, 75, 85 };
 
             _useTextDecrementColor = true;
             _zeroCorrectionValue = 100;

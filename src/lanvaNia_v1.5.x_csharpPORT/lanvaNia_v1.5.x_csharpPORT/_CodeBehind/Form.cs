@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using static MapInterface.Classes.BluetoothConnection;
-using static MapInterface.Classes.FaultCode;
-using static MapInterface.Classes.FactoryInformation;
 
 using System.Windows;
 

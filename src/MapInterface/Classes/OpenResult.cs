@@ -1,0 +1,9 @@
+namespace MapInterface.Classes
+{
+    public enum OpenResult
+    {
+        Success,
+        Failed,
+        Canceled
+    }
+}

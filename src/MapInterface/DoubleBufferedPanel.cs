@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace MapInterface
+{
+    public class DoubleBufferedPanel : Panel
+    {
+        public DoubleBufferedPanel()
+        {
+            DoubleBuffered = true;
+            ResizeRedraw = true;
+        }
+    }
+}

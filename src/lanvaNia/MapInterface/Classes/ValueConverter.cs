@@ -1,0 +1,10 @@
+namespace MapInterface.Classes
+{
+    public class ValueConverter
+    {
+        public virtual string GetFormattedValue(int valueRaw)
+        {
+            return valueRaw.ToString();
+        }
+    }
+}
