@@ -12,11 +12,14 @@ namespace MapInterface.Tests
     internal sealed class MainWindow : IDisposable
     {
         private readonly string _previousDirectory;
+        private readonly SynchronizationContext _previousContext;
         private readonly System.Windows.Forms.Timer _dialogTimer;
         private readonly HashSet<Form> _answeredDialogs = new HashSet<Form>();
 
         public MainWindow()
         {
+            _previousContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             _previousDirectory = Directory.GetCurrentDirectory();
             WorkDirectory = Path.Combine(Path.GetTempPath(), "MapInterface.Tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(WorkDirectory);
@@ -66,9 +69,21 @@ namespace MapInterface.Tests
             }
         }
 
+        public static void Wait(int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            Pump(() => watch.ElapsedMilliseconds >= milliseconds);
+        }
+
         public void WaitForMessage(string message)
         {
-            Pump(() => Messages.Contains(message));
+            Pump(() =>
+            {
+                lock (Messages)
+                {
+                    return Messages.Contains(message);
+                }
+            });
         }
 
         public T Find<T>(string name) where T : Control
@@ -90,11 +105,17 @@ namespace MapInterface.Tests
 
         public void Dispose()
         {
-            _dialogTimer.Stop();
             AnswerMessage = message => DialogResult.No;
+            if (Form.BtConnected())
+            {
+                Click("Device", "Disconnect");
+                Pump(() => !Form.BtConnected());
+            }
             Form.Close();
+            _dialogTimer.Stop();
             Form.Dispose();
             Directory.SetCurrentDirectory(_previousDirectory);
+            SynchronizationContext.SetSynchronizationContext(_previousContext);
         }
 
         private void DialogTimer_Tick(object sender, EventArgs e)
