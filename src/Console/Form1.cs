@@ -390,6 +390,7 @@ namespace MapInterface
             {
                 dataGridView_fuelMap.Invoke(new EventHandler(delegate
                 {
+                    _3d_render_thread?.Join();
                     dataGridView_fuelMap.Rows.Clear();
                     dataGridView_fuelMap.Columns.Clear();
 

@@ -118,6 +118,16 @@ namespace MapInterface.Tests
             SynchronizationContext.SetSynchronizationContext(_previousContext);
         }
 
+        private void Dialog_VisibleChanged(object sender, EventArgs e)
+        {
+            var dialog = (Form)sender;
+            if (!dialog.Visible)
+            {
+                dialog.VisibleChanged -= Dialog_VisibleChanged;
+                _answeredDialogs.Remove(dialog);
+            }
+        }
+
         private void DialogTimer_Tick(object sender, EventArgs e)
         {
             foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
@@ -127,6 +137,7 @@ namespace MapInterface.Tests
                     continue;
                 }
                 _answeredDialogs.Add(dialog);
+                dialog.VisibleChanged += Dialog_VisibleChanged;
 
                 FieldInfo messageField = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (messageField != null)

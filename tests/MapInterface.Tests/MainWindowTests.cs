@@ -1,0 +1,262 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MapInterface.Tests
+{
+    public class MainWindowTests
+    {
+        private static void ClickContextMenu(MainWindow window, string menuName, string itemText)
+        {
+            var menu = (ContextMenuStrip)typeof(Form1).GetField(menuName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window.Form);
+            ToolStripItem item = menu.Items.OfType<ToolStripMenuItem>().Single(x => x.Text == itemText);
+            typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
+        }
+
+        private static void AnswerValue(MainWindow window, decimal value)
+        {
+            window.AnswerDialog = dialog =>
+            {
+                MainWindow.Find<NumericUpDown>(dialog, "numericUpDown_value").Value = value;
+                MainWindow.Accept(dialog);
+            };
+        }
+
+        private static void ClickHeader(DataGridView grid, int column, int row)
+        {
+            var click = new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            string handler = row < 0 ? "OnColumnHeaderMouseClick" : "OnRowHeaderMouseClick";
+            typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+        }
+
+        [Fact]
+        public void StartFillsEveryMapTabTheGaugesAndThe3DView()
+        {
+            using (var window = new MainWindow())
+            {
+                Assert.Equal("Untitled.efp - lanvaNia", window.Form.Text);
+                Assert.Equal(new[] { "File", "Tools", "Device", "Help" }, window.Form.MainMenuStrip.Items.Cast<ToolStripItem>().Select(x => x.Text));
+                Assert.Equal("100", window.Find<DataGridView>("dataGridView_fuelMap")[10, 10].Value);
+                Assert.Equal("5", window.Find<DataGridView>("dataGridView_startupHoldMap")[0, 0].Value);
+                Assert.Equal("50", window.Find<DataGridView>("dataGridView_startupDecayMap")[0, 0].Value);
+                Assert.Equal("2", window.Find<DataGridView>("dataGridView_crankPulseMap")[0, 0].Value);
+                Assert.Equal("5", window.Find<DataGridView>("dataGridView_crankHoldPulseMap")[0, 0].Value);
+                Assert.Equal("Injector duty cycle", window.Find<GroupBox>("groupBox_gauge_4").Text);
+                Assert.Equal("Fuel map", window.Find<GroupBox>("groupBox_gauge_7").Text);
+
+                PictureBox view = window.Find<PictureBox>("pictureBox_3d");
+                MainWindow.Pump(() => view.BackgroundImage != null);
+                PictureBox gauge = window.Find<PictureBox>("pictureBox_gauge_1");
+                using (var image = new Bitmap(gauge.Width, gauge.Height))
+                {
+                    gauge.DrawToBitmap(image, new Rectangle(Point.Empty, gauge.Size));
+                    Assert.NotEqual(image.GetPixel(gauge.Width / 2, gauge.Height / 2), image.GetPixel(1, 1));
+                }
+            }
+        }
+
+        [Fact]
+        public void SavedProjectOpensAgainWithItsEditedValue()
+        {
+            using (var window = new MainWindow())
+            {
+                DataGridView fuelMap = window.Find<DataGridView>("dataGridView_fuelMap");
+                fuelMap[2, 5].Value = "123";
+                Assert.Equal("Untitled.efp* - lanvaNia", window.Form.Text);
+
+                window.Click("File", "Save project As...");
+                Assert.Equal("Untitled.efp - lanvaNia", window.Form.Text);
+                Assert.True(File.Exists(Path.Combine(window.WorkDirectory, "Projects", "Untitled.efp")));
+
+                window.Click("File", "New project");
+                Assert.Equal("100", fuelMap[2, 5].Value);
+
+                window.Click("File", "Open project...");
+                Assert.Equal("123", fuelMap[2, 5].Value);
+                Assert.Equal(123, window.Form.FuelMap.GetMapValue(5, 2));
+
+                fuelMap[2, 5].Value = "124";
+                window.Click("File", "Save project");
+                window.Click("File", "New project");
+                window.Click("File", "Open project...");
+                Assert.Equal("124", fuelMap[2, 5].Value);
+            }
+        }
+
+        [Fact]
+        public void ClosingAnEditedProjectAsksToSave()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Find<DataGridView>("dataGridView_crankMap")[0, 0].Value = "90";
+                window.AnswerMessage = message => DialogResult.Cancel;
+
+                window.Form.Close();
+
+                Assert.Contains("Save project \"Untitled.efp\"?", window.Messages);
+                Assert.True(window.Form.Visible);
+            }
+        }
+
+        [Fact]
+        public void TypedValuesReachEveryMap()
+        {
+            using (var window = new MainWindow())
+            {
+                Form1 form = window.Form;
+                var cells = new (string Grid, int Column, int Row, Func<int> Read)[]
+                {
+                    ("dataGridView_fuelMap", 1, 2, () => form.FuelMap.GetMapValue(2, 1)),
+                    ("dataGridView_compMap", 3, 0, () => form.CompMap.GetMapValue(3)),
+                    ("dataGridView_compMapEthanol", 4, 0, () => form.CompMapEthanol.GetMapValue(4)),
+                    ("dataGridView_startupMap", 2, 3, () => form.StartupMap.GetMapValue(3, 2)),
+                    ("dataGridView_startupHoldMap", 0, 4, () => form.StartupMap.GetStartupHoldMapValue(4)),
+                    ("dataGridView_startupDecayMap", 0, 5, () => form.StartupMap.GetStartupDecayMapValue(5)),
+                    ("dataGridView_crankMap", 1, 1, () => form.CrankMap.GetMapValue(1, 1)),
+                    ("dataGridView_crankPulseMap", 0, 2, () => form.CrankMap.GetCrankPulseMapValue(2)),
+                    ("dataGridView_crankHoldMap", 5, 9, () => form.CrankHoldMap.GetMapValue(9, 5)),
+                    ("dataGridView_crankHoldPulseMap", 0, 3, () => form.CrankHoldMap.GetCrankPulseMapValue(3))
+                };
+
+                foreach (var cell in cells)
+                {
+                    window.Find<DataGridView>(cell.Grid)[cell.Column, cell.Row].Value = "41";
+                    Assert.True(cell.Read() == 41, cell.Grid);
+                }
+                Assert.Equal(form.Settings.FuelMap_color_low.ToArgb(), window.Find<DataGridView>("dataGridView_fuelMap")[1, 2].Style.BackColor.ToArgb());
+                Assert.Empty(window.Messages);
+            }
+        }
+
+        [Fact]
+        public void WrongCellValuesAreRefused()
+        {
+            using (var window = new MainWindow())
+            {
+                DataGridView fuelMap = window.Find<DataGridView>("dataGridView_fuelMap");
+                fuelMap[0, 0].Value = "256";
+                window.WaitForMessage("Value must be between 0 and 255");
+                fuelMap[0, 1].Value = "lots";
+                window.WaitForMessage("Input a number.");
+
+                Assert.Equal("100", fuelMap[0, 0].Value);
+                Assert.Equal(100, window.Form.FuelMap.GetMapValue(0, 0));
+                Assert.Equal("100", fuelMap[0, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void ContextMenuEditsTheSelectedCells()
+        {
+            using (var window = new MainWindow())
+            {
+                DataGridView fuelMap = window.Find<DataGridView>("dataGridView_fuelMap");
+                fuelMap.ClearSelection();
+                fuelMap[0, 0].Selected = true;
+                fuelMap[4, 0].Selected = true;
+
+                AnswerValue(window, 120);
+                ClickContextMenu(window, "contextMenuStrip_fuelMap", "Set");
+                Assert.Equal(120, window.Form.FuelMap.GetMapValue(0, 4));
+
+                AnswerValue(window, -20);
+                ClickContextMenu(window, "contextMenuStrip_fuelMap", "Change");
+                AnswerValue(window, 1.5m);
+                ClickContextMenu(window, "contextMenuStrip_fuelMap", "Multiply");
+                Assert.Equal(150, window.Form.FuelMap.GetMapValue(0, 0));
+
+                fuelMap[4, 0].Value = "190";
+                for (int x = 0; x <= 4; x++)
+                {
+                    fuelMap[x, 0].Selected = true;
+                }
+                ClickContextMenu(window, "contextMenuStrip_fuelMap", "Interpolate");
+                Assert.Equal("170", fuelMap[2, 0].Value);
+
+                ClickContextMenu(window, "contextMenuStrip_fuelMap", "Zero correction");
+                Assert.Equal(100, window.Form.FuelMap.GetMapValue(0, 2));
+            }
+        }
+
+        [Fact]
+        public void ScaleEditorsApplyTheirScales()
+        {
+            using (var window = new MainWindow())
+            {
+                window.AnswerDialog = dialog =>
+                {
+                    NumericUpDown first = dialog.Controls.Find("numericUpDown_rpm_0", true).Cast<NumericUpDown>().SingleOrDefault()
+                        ?? dialog.Controls.Find("numericUpDown_load_10", true).Cast<NumericUpDown>().SingleOrDefault();
+                    if (first != null)
+                    {
+                        first.Value = 5;
+                    }
+                    MainWindow.Accept(dialog);
+                };
+
+                ClickHeader(window.Find<DataGridView>("dataGridView_fuelMap"), 0, -1);
+                Assert.Equal(5, window.Form.FuelMap.GetScaleXRawValue(0));
+                Assert.Equal("500", window.Find<DataGridView>("dataGridView_fuelMap").Columns[0].HeaderText);
+
+                ClickHeader(window.Find<DataGridView>("dataGridView_fuelMap"), -1, 3);
+                Assert.Equal(5, window.Form.FuelMap.GetScaleYRawValue(10));
+
+                ClickHeader(window.Find<DataGridView>("dataGridView_compMap"), 2, -1);
+                ClickHeader(window.Find<DataGridView>("dataGridView_compMapEthanol"), 2, -1);
+                Assert.Empty(window.Messages);
+            }
+        }
+
+        [Fact]
+        public void DeviceModelMenuSwitchesTheLayout()
+        {
+            using (var window = new MainWindow())
+            {
+                TabControl data = window.Find<TabControl>("tabControl_data");
+                int tabs = data.TabPages.Count;
+
+                window.Click("Device", "evnoViaMoto Plus");
+                Assert.Equal(150, window.Form.Settings.DeviceId);
+                Assert.False(window.Find<DataGridView>("dataGridView_compMap").Visible);
+                Assert.Equal(tabs - 1, data.TabPages.Count);
+                Assert.Equal(1, window.Find<DataGridView>("dataGridView_fuelMap").RowCount);
+
+                window.Click("Device", "evnoViaPro");
+                Assert.Equal(100, window.Form.Settings.DeviceId);
+                Assert.True(window.Find<DataGridView>("dataGridView_compMap").Visible);
+                Assert.Equal(tabs, data.TabPages.Count);
+                Assert.Equal(11, window.Find<DataGridView>("dataGridView_fuelMap").RowCount);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            using (var window = new MainWindow())
+            {
+                string version = null;
+                window.AnswerDialog = dialog =>
+                {
+                    version = MainWindow.Find<Label>(dialog, "label_version").Text;
+                    MainWindow.Accept(dialog);
+                };
+                window.Click("Help", "About");
+                Assert.Contains(window.Form.SW_VERSION, version);
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheWindow()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Click("File", "Exit");
+                Assert.False(window.Form.Visible);
+            }
+        }
+    }
+}
