@@ -1,23 +1,31 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace MapInterface
 {
     public class TransparentPanel : Panel
     {
-        private const int WS_EX_TRANSPARENT = 0x20;
-
-        protected override CreateParams CreateParams
-        {
-            get
-            {
-                CreateParams createParams = base.CreateParams;
-                createParams.ExStyle |= WS_EX_TRANSPARENT;
-                return createParams;
-            }
-        }
-
         protected override void OnPaintBackground(PaintEventArgs e)
         {
+            if (Parent == null)
+            {
+                return;
+            }
+
+            for (int index = Parent.Controls.Count - 1; index > Parent.Controls.GetChildIndex(this); index--)
+            {
+                Control below = Parent.Controls[index];
+                if (!below.Visible || !below.Bounds.IntersectsWith(Bounds))
+                {
+                    continue;
+                }
+
+                using (Bitmap image = new Bitmap(below.Width, below.Height))
+                {
+                    below.DrawToBitmap(image, new Rectangle(Point.Empty, below.Size));
+                    e.Graphics.DrawImage(image, below.Left - Left, below.Top - Top);
+                }
+            }
         }
     }
 }
