@@ -33,6 +33,39 @@ namespace MapInterface.Tests
             typeof(DataGridView).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
         }
 
+        private static long Fingerprint(Image image)
+        {
+            using (var copy = new Bitmap(image))
+            {
+                long sum = 0;
+                for (int y = 0; y < copy.Height; y += 3)
+                {
+                    for (int x = 0; x < copy.Width; x += 3)
+                    {
+                        sum = sum * 31 + copy.GetPixel(x, y).ToArgb();
+                    }
+                }
+                return sum;
+            }
+        }
+
+        private static long NextView(PictureBox view, long previous)
+        {
+            long next = previous;
+            MainWindow.Pump(() =>
+            {
+                view.Invalidate();
+                next = view.BackgroundImage == null ? previous : Fingerprint(view.BackgroundImage);
+                return next != previous;
+            });
+            return next;
+        }
+
+        private static void Mouse(Control control, string handler, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
         [Fact]
         public void StartFillsEveryMapTabTheGaugesAndThe3DView()
         {
@@ -230,6 +263,100 @@ namespace MapInterface.Tests
                 Assert.True(window.Find<DataGridView>("dataGridView_compMap").Visible);
                 Assert.Equal(tabs, data.TabPages.Count);
                 Assert.Equal(11, window.Find<DataGridView>("dataGridView_fuelMap").RowCount);
+            }
+        }
+
+        [Fact]
+        public void View3DShowsTheChosenMapAndTurnsWhenDragged()
+        {
+            using (var window = new MainWindow())
+            {
+                PictureBox view = window.Find<PictureBox>("pictureBox_3d");
+                long fuel = NextView(view, 0);
+
+                window.Find<RadioButton>("radioButton_crankMap").Checked = true;
+                long crank = NextView(view, fuel);
+
+                Mouse(view, "OnMouseDown", MouseButtons.Left, 100, 100);
+                Mouse(view, "OnMouseMove", MouseButtons.Left, 160, 120);
+                Mouse(view, "OnMouseUp", MouseButtons.Left, 160, 120);
+                NextView(view, crank);
+            }
+        }
+
+        [Fact]
+        public void SettingsDialogAppliesTheGaugeSlots()
+        {
+            using (var window = new MainWindow())
+            {
+                window.AnswerDialog = dialog =>
+                {
+                    MainWindow.Find<ComboBox>(dialog, "comboBox_dataChannel_slot_1").SelectedValue = 3;
+                    MainWindow.Find<Button>(dialog, "button_save").PerformClick();
+                };
+                window.Click("Tools", "Settings");
+
+                Assert.Equal(3, window.Form.Settings.DataVisualSlot_DataChannels[0]);
+                Assert.Equal("Injector duty cycle", window.Find<GroupBox>("groupBox_gauge_1").Text);
+                Assert.Equal("Untitled.efp* - lanvaNia", window.Form.Text);
+            }
+        }
+
+        [Fact]
+        public void SavedSensorIsOfferedForTheAnalogInputs()
+        {
+            using (var window = new MainWindow())
+            {
+                window.AnswerDialog = dialog =>
+                {
+                    if (dialog is SensorEditor)
+                    {
+                        MainWindow.Find<TextBox>(dialog, "textBox_name").Text = "Boost";
+                        MainWindow.Find<TextBox>(dialog, "textBox_unit").Text = "kPa";
+                        MainWindow.Find<CheckBox>(dialog, "checkBox_useFunction").Checked = true;
+                        MainWindow.Find<NumericUpDown>(dialog, "numericUpDown_coeffE").Value = 50;
+                        MainWindow.Find<MenuStrip>(dialog, "menuStrip_main").Items.OfType<ToolStripMenuItem>().Single()
+                            .DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == "Save As...").PerformClick();
+                        dialog.Close();
+                    }
+                    else if (dialog is SettingsForm)
+                    {
+                        ComboBox sensors = MainWindow.Find<ComboBox>(dialog, "comboBox_sensors_analog_in_1");
+                        sensors.SelectedIndex = sensors.FindStringExact("Boost [kPa]");
+                        MainWindow.Find<Button>(dialog, "button_save").PerformClick();
+                    }
+                    else
+                    {
+                        MainWindow.Accept(dialog);
+                    }
+                };
+
+                window.Click("Tools", "Sensor editor");
+                window.Click("Tools", "Settings");
+
+                Assert.Equal("Boost", window.Form.AnalogInputs[0].GetSensor().GetName());
+                Assert.Equal("[kPa]", window.Find<DataGridView>("dataGridView_fuelMap").TopLeftHeaderCell.Value);
+                Assert.Equal("250.00", window.Find<DataGridView>("dataGridView_fuelMap").Rows[0].HeaderCell.Value);
+            }
+        }
+
+        [Fact]
+        public void TemperatureUnitDeadTimeAndAnalogInputChoiceApply()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Form.Controls.Find("toolStrip_main", true).OfType<ToolStrip>().Single().Items["toolStripButton_temperatureUnit"].PerformClick();
+                Assert.False(window.Form.SettingsRuntime.UseCelsius);
+                Assert.Equal("-4", window.Find<DataGridView>("dataGridView_crankMap").Rows[0].HeaderCell.Value);
+                Assert.Equal("°F", window.Find<Label>("label_status_startupTemprerature_unit").Text);
+
+                window.Find<TrackBar>("trackBar_deadTime").Value = 40;
+                Assert.Equal(40, window.Form.Settings.Injector_dead_time_adjust);
+                Assert.Equal("0.850 ms", window.Find<Label>("label_deadTime").Text);
+
+                window.Find<ComboBox>("comboBox_fuel_map_analog_input").SelectedValue = 2;
+                Assert.Equal(2, window.Form.Settings.FuelMap_analogInput_id);
+                Assert.Equal("Untitled.efp* - lanvaNia", window.Form.Text);
             }
         }
 
