@@ -12,10 +12,10 @@ namespace MapInterface
 
         private const int PASSWORD_LENGTH = 4;
 
-        private Label label_password;
-        private TextBox textBox_password;
-        private Button button_ok;
-        private Button button_cancel;
+        protected Label label_password;
+        protected TextBox textBox_password;
+        protected Button button_ok;
+        protected Button button_cancel;
         private IContainer components = null;
 
         #endregion
