@@ -7,7 +7,6 @@ namespace MapInterface
         public DoubleBufferedPanel()
         {
             DoubleBuffered = true;
-            ResizeRedraw = true;
         }
     }
 }

@@ -2,7 +2,7 @@ namespace MapInterface.Classes
 {
     public class ValueConverter
     {
-        public virtual string GetFormattedValue(int valueRaw)
+        public string GetFormattedValue(int valueRaw)
         {
             return valueRaw.ToString();
         }
