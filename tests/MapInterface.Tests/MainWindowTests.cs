@@ -121,6 +121,50 @@ namespace MapInterface.Tests
         }
 
         [Fact]
+        public void SavedProjectKeepsLoggingCrankHoldPulsesAndLoadScaleWhenOpenedFromPlus()
+        {
+            using (var window = new MainWindow())
+            {
+                window.AnswerDialog = dialog =>
+                {
+                    CheckedListBox logging = MainWindow.Find<CheckedListBox>(dialog, "checkedListBox_logging");
+                    for (int i = 0; i < logging.Items.Count; i++)
+                    {
+                        int channel = ((LogDataChannelItem)logging.Items[i]).ArrayIndex;
+                        if (channel == 0 || channel == 5)
+                        {
+                            logging.SetItemChecked(i, channel == 5);
+                        }
+                    }
+                    MainWindow.Find<Button>(dialog, "button_save").PerformClick();
+                };
+                window.Click("Tools", "Settings");
+                window.Find<DataGridView>("dataGridView_crankHoldPulseMap")[0, 3].Value = "99";
+                window.AnswerDialog = dialog =>
+                {
+                    MainWindow.Find<NumericUpDown>(dialog, "numericUpDown_load_10").Value = 5;
+                    MainWindow.Accept(dialog);
+                };
+                ClickHeader(window.Find<DataGridView>("dataGridView_fuelMap"), -1, 3);
+                Assert.Equal(5, window.Form.FuelMap.GetScaleYRawValue(10));
+
+                window.AnswerDialog = MainWindow.Accept;
+                window.Click("File", "Save project As...");
+                window.Click("File", "New project");
+                window.Click("Device", "evnoViaPlus");
+                Assert.True(window.Form.Settings.Logging_DataChannels[0]);
+                window.Click("File", "Open project...");
+
+                Assert.Equal(100, window.Form.Settings.DeviceId);
+                Assert.False(window.Form.Settings.Logging_DataChannels[0]);
+                Assert.True(window.Form.Settings.Logging_DataChannels[5]);
+                Assert.Equal(99, window.Form.CrankHoldMap.GetCrankPulseMapValue(3));
+                Assert.Equal("99", window.Find<DataGridView>("dataGridView_crankHoldPulseMap")[0, 3].Value);
+                Assert.Equal(5, window.Form.FuelMap.GetScaleYRawValue(10));
+            }
+        }
+
+        [Fact]
         public void ClosingAnEditedProjectAsksToSave()
         {
             using (var window = new MainWindow())

@@ -515,7 +515,7 @@ namespace MapInterface.Classes
                     if (_id_crankHoldPulseMap == null) return OpenResult.Failed;
 
                     _str = _id_crankHoldPulseMap.Value.Split(_trim).ToList<string>();
-                    _valueList = newSettings.ParseMapRowValues(_str, newCrankHold.GetMapSizeY(), newCrankHold.GetCrankPulseMapMinAllowedValue(), newCranking.GetCrankPulseMapMaxAllowedValue());
+                    _valueList = newSettings.ParseMapRowValues(_str, newCrankHold.GetMapSizeY(), newCrankHold.GetCrankPulseMapMinAllowedValue(), newCrankHold.GetCrankPulseMapMaxAllowedValue());
 
                     for (int i = 0; i < newCrankHold.GetMapSizeY(); i++)
                     {
@@ -664,7 +664,7 @@ namespace MapInterface.Classes
                 _scaleYvalues[i] = newFmPro.GetScaleYRawValue(i);
             }
 
-            _parent.FuelMap.SetScaleY(_scaleYvalues, false);
+            _parent.FuelMapPro.SetScaleY(_scaleYvalues, false);
 
             for (int i = 0; i < 11; i++)
             {
@@ -1111,13 +1111,12 @@ namespace MapInterface.Classes
             {
                for (int i = 0; i < 22; i++)
                 {
-                    if (_parent.Settings.Logging_DataChannels[i])
-                    {
-                        var _dataChannel = new XElement("dataChannel");
-                        _dataChannel.SetAttributeValue("id", i.ToString());
-                        _dataChannel.SetValue("");
-                        _logging.Add(_dataChannel);
-                    }
+                    var _dataChannel = new XElement("dataChannel");
+                    _dataChannel.SetAttributeValue("id", i.ToString());
+                    string _valueStr = "0";
+                    if (_parent.Settings.Logging_DataChannels[i]) _valueStr = "1";
+                    _dataChannel.SetValue(_valueStr);
+                    _logging.Add(_dataChannel);
                 }
             }
             else
