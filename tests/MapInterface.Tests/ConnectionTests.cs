@@ -243,7 +243,9 @@ namespace MapInterface.Tests
                 MainWindow.Pump(() => !window.Form.BtConnected());
                 window.Find<Button>("button_log_open").PerformClick();
                 window.Find<Button>("button_log_end").PerformClick();
-                Assert.Equal("85", window.Find<TextBox>("textBox_data_5").Text);
+                string lastEthanol = File.ReadLines(Path.Combine(window.WorkDirectory, "Logs", "Untitled.efl")).Last().Split(';')[5];
+                TextBox ethanol = window.Find<TextBox>("textBox_data_5");
+                MainWindow.Pump(() => ethanol.Text == lastEthanol);
 
                 Panel logView = window.Find<TableLayoutPanel>("tableLayoutPanel_log").Controls.OfType<DoubleBufferedPanel>().Single();
                 Raise(logView, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));

@@ -471,7 +471,7 @@ namespace MapInterface.Classes
         {
             //Browse stream
             CryptographicBuffer.CopyToByteArray(args.CharacteristicValue, out byte[] data);
-            _mainForm.BeginInvoke(new Action(() => _mainForm.ReceiveData(data)));
+            _mainForm.BeginInvoke(new Action(() => { if (_isConnected) _mainForm.ReceiveData(data); }));
         }
         
 
