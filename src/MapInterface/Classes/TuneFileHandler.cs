@@ -1107,29 +1107,15 @@ namespace MapInterface.Classes
 
             var _logging = new XElement("logging");
             _tune.Add(_logging);
-            if (_updateVersion)
+            int _loggingChannels = _updateVersion ? 22 : 11; //handle old v1.00-1.05 data channel amount
+            for (int i = 0; i < _loggingChannels; i++)
             {
-               for (int i = 0; i < 22; i++)
-                {
-                    var _dataChannel = new XElement("dataChannel");
-                    _dataChannel.SetAttributeValue("id", i.ToString());
-                    string _valueStr = "0";
-                    if (_parent.Settings.Logging_DataChannels[i]) _valueStr = "1";
-                    _dataChannel.SetValue(_valueStr);
-                    _logging.Add(_dataChannel);
-                }
-            }
-            else
-            {
-                for (int i = 0; i < 11; i++) //handle old v1.00-1.05 data channel amount
-                {
-                    var _dataChannel = new XElement("dataChannel");
-                    _dataChannel.SetAttributeValue("id", i.ToString());
-                    string _valueStr = "0";
-                    if (_parent.Settings.Logging_DataChannels[i]) _valueStr = "1";
-                    _dataChannel.SetValue(_valueStr);
-                    _logging.Add(_dataChannel);
-                }
+                var _dataChannel = new XElement("dataChannel");
+                _dataChannel.SetAttributeValue("id", i.ToString());
+                string _valueStr = "0";
+                if (_parent.Settings.Logging_DataChannels[i]) _valueStr = "1";
+                _dataChannel.SetValue(_valueStr);
+                _logging.Add(_dataChannel);
             }
 
             XElement _guiSettings = new XElement("guiSettings");
