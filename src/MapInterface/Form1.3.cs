@@ -876,7 +876,7 @@ namespace MapInterface
             // 
             // saveFileDialog_tune
             // 
-            this.saveFileDialog_tune.DefaultExt = "eft";
+            this.saveFileDialog_tune.DefaultExt = "efp";
             this.saveFileDialog_tune.Filter = "Project files|*.efp";
             this.saveFileDialog_tune.Title = "Save project...";
             // 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 namespace MapInterface.Tests
@@ -165,6 +166,40 @@ namespace MapInterface.Tests
         }
 
         [Fact]
+        public void CancelledVersionUpdateLeavesAnOlderProjectUnsaved()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Click("File", "Save project As...");
+                string project = Path.Combine(window.WorkDirectory, "Projects", "Untitled.efp");
+                XElement tune = XElement.Load(project);
+                tune.Element("version").Value = "1.05";
+                tune.Save(project);
+                window.Click("File", "Open project...");
+
+                DataGridView fuelMap = window.Find<DataGridView>("dataGridView_fuelMap");
+                fuelMap[2, 5].Value = "123";
+                window.AnswerMessage = message => message.StartsWith("Update project file version?") ? DialogResult.Cancel : DialogResult.Yes;
+                window.AnswerDialog = dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(x => x.Text == "Untitled.efp").Text = "Other.efp";
+                    MainWindow.Accept(dialog);
+                };
+                window.Click("File", "Save project As...");
+                fuelMap[2, 6].Value = "124";
+
+                Assert.False(File.Exists(Path.Combine(window.WorkDirectory, "Projects", "Other.efp")));
+                Assert.Equal("Untitled.efp* - lanvaNia", window.Form.Text);
+
+                window.Form.Close();
+
+                Assert.Contains("Save project \"Untitled.efp\"?", window.Messages);
+                Assert.True(window.Form.Visible);
+                Assert.Equal("1.05", XElement.Load(project).Element("version").Value);
+            }
+        }
+
+        [Fact]
         public void ClosingAnEditedProjectAsksToSave()
         {
             using (var window = new MainWindow())
@@ -223,6 +258,27 @@ namespace MapInterface.Tests
                 Assert.Equal("100", fuelMap[0, 0].Value);
                 Assert.Equal(100, window.Form.FuelMap.GetMapValue(0, 0));
                 Assert.Equal("100", fuelMap[0, 1].Value);
+            }
+        }
+
+        [Fact]
+        public void TypedKeysEditEverySelectedFuelMapCell()
+        {
+            using (var window = new MainWindow())
+            {
+                DataGridView fuelMap = window.Find<DataGridView>("dataGridView_fuelMap");
+                fuelMap.ClearSelection();
+                fuelMap[0, 0].Selected = true;
+                fuelMap[1, 0].Selected = true;
+
+                foreach (char key in "\b7")
+                {
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fuelMap, new object[] { new KeyPressEventArgs(key) });
+                }
+                typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fuelMap, new object[] { new PreviewKeyDownEventArgs(Keys.Return) });
+
+                Assert.Equal(7, window.Form.FuelMap.GetMapValue(0, 0));
+                Assert.Equal(7, window.Form.FuelMap.GetMapValue(0, 1));
             }
         }
 
@@ -343,6 +399,25 @@ namespace MapInterface.Tests
                 Assert.Equal(3, window.Form.Settings.DataVisualSlot_DataChannels[0]);
                 Assert.Equal("Injector duty cycle", window.Find<GroupBox>("groupBox_gauge_1").Text);
                 Assert.Equal("Untitled.efp* - lanvaNia", window.Form.Text);
+
+                Exception failure = null;
+                window.AnswerDialog = dialog =>
+                {
+                    try
+                    {
+                        MainWindow.Find<Button>(dialog, "button_save").PerformClick();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                        dialog.Close();
+                    }
+                };
+                window.Form.Settings.DataVisualSlot_DataChannels[6] = 12;
+                window.Click("Tools", "Settings");
+                Assert.Null(failure);
+                Assert.Equal(3, window.Form.Settings.DataVisualSlot_DataChannels[0]);
+                Assert.Equal(12, window.Form.Settings.DataVisualSlot_DataChannels[6]);
             }
         }
 

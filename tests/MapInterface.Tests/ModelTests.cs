@@ -57,6 +57,22 @@ namespace MapInterface.Tests
         }
 
         [Fact]
+        public void CrankMapTemperatureScaleInterpolationFollowsTheRisingScale()
+        {
+            var crankMap = new CrankMap(_form, 0, 255, 0, 50, Settings._CRANK_PULSES);
+            for (int y = 0; y < 10; y++)
+            {
+                crankMap.SetMapValue(y, 0, 100 + y * 10);
+            }
+
+            Assert.True(crankMap.SetScaleY(new[] { -20, -15, -10, -5, 0, 5, 10, 15, 35, 50 }, true));
+            Assert.Equal(100, crankMap.GetMapValue(0, 0));
+            Assert.Equal(150, crankMap.GetMapValue(5, 0));
+            Assert.Equal(185, crankMap.GetMapValue(8, 0));
+            Assert.Equal(190, crankMap.GetMapValue(9, 0));
+        }
+
+        [Fact]
         public void CrankPulsesInterpolateOverTheTemperatureScale()
         {
             var crankMap = new CrankMap(_form, 0, 255, 0, 50, Settings._CRANK_PULSES);

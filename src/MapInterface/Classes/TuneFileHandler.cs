@@ -78,7 +78,7 @@ namespace MapInterface.Classes
                 return SaveTuneAs();
             }
 
-            if (!FileSaveProcedure()) return true;
+            if (!FileSaveProcedure()) return false;
             _edited = false;
             _parent.Text = GetMainFormTitle();
             return true;
@@ -92,11 +92,18 @@ namespace MapInterface.Classes
 
             if (_parent.saveFileDialog_tune.ShowDialog() == System.Windows.Forms.DialogResult.Cancel) return false;
 
+            string _previousFullFilename = _fullFilename;
             _fullFilename = _parent.saveFileDialog_tune.FileName;
             _tunesFolder = Path.GetDirectoryName(_fullFilename);
             _filename = Path.GetFileName(_fullFilename);
 
-            if (!FileSaveProcedure()) return true;
+            if (!FileSaveProcedure())
+            {
+                _fullFilename = _previousFullFilename;
+                _tunesFolder = Path.GetDirectoryName(_fullFilename);
+                _filename = Path.GetFileName(_fullFilename);
+                return false;
+            }
             _edited = false;
             _existingFile = true;
             _parent.Text = GetMainFormTitle();

@@ -182,7 +182,7 @@ namespace MapInterface.Classes
                     bool newValIsDone = false;
                     for (int scaleRow = 0; scaleRow < _mapSizeY; scaleRow++)
                     {
-                        if (nv >= _scaleY[scaleRow])
+                        if (_scaleYOrderHighToLow ? nv >= _scaleY[scaleRow] : nv <= _scaleY[scaleRow])
                         {
                             if (scaleRow == 0)
                             {
@@ -270,7 +270,7 @@ namespace MapInterface.Classes
                     bool newValIsDone = false;
                     for (int scaleCol = 0; scaleCol < _mapSizeX; scaleCol++)
                     {
-                        if (nv <= _scaleX[scaleCol])
+                        if (_scaleXOrderHighToLow ? nv >= _scaleX[scaleCol] : nv <= _scaleX[scaleCol])
                         {
                             if (scaleCol == 0)
                             {

@@ -615,7 +615,6 @@ namespace MapInterface
                     if (_fuelMap_editActive == false)
                     {
                         cellValue = "";
-                        _fuelMap_editActive = true;
                     }
                     else
                     {
@@ -628,6 +627,8 @@ namespace MapInterface
 
                     cell.Value = cellValue;
                 }
+
+                _fuelMap_editActive = true;
 
                 dataGridView_fuelMap.CellValueChanged += DataGridView_fuelMap_CellValueChanged;
             }

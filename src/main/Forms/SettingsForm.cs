@@ -688,13 +688,13 @@ namespace MapInterface {
 
 
 
-            _parentForm.Settings.DataVisualSlot_DataChannels[0] = (int)comboBox_dataChannel_slot_1.SelectedValue;
-            _parentForm.Settings.DataVisualSlot_DataChannels[1] = (int)comboBox_dataChannel_slot_2.SelectedValue;
-            _parentForm.Settings.DataVisualSlot_DataChannels[2] = (int)comboBox_dataChannel_slot_3.SelectedValue;
-            _parentForm.Settings.DataVisualSlot_DataChannels[3] = (int)comboBox_dataChannel_slot_4.SelectedValue;
-            _parentForm.Settings.DataVisualSlot_DataChannels[4] = (int)comboBox_dataChannel_slot_5.SelectedValue;
-            _parentForm.Settings.DataVisualSlot_DataChannels[5] = (int)comboBox_dataChannel_slot_6.SelectedValue;
-            _parentForm.Settings.DataVisualSlot_DataChannels[6] = (int)comboBox_dataChannel_slot_7.SelectedValue;
+            _parentForm.Settings.DataVisualSlot_DataChannels[0] = (int?)comboBox_dataChannel_slot_1.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[0];
+            _parentForm.Settings.DataVisualSlot_DataChannels[1] = (int?)comboBox_dataChannel_slot_2.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[1];
+            _parentForm.Settings.DataVisualSlot_DataChannels[2] = (int?)comboBox_dataChannel_slot_3.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[2];
+            _parentForm.Settings.DataVisualSlot_DataChannels[3] = (int?)comboBox_dataChannel_slot_4.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[3];
+            _parentForm.Settings.DataVisualSlot_DataChannels[4] = (int?)comboBox_dataChannel_slot_5.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[4];
+            _parentForm.Settings.DataVisualSlot_DataChannels[5] = (int?)comboBox_dataChannel_slot_6.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[5];
+            _parentForm.Settings.DataVisualSlot_DataChannels[6] = (int?)comboBox_dataChannel_slot_7.SelectedValue ?? _parentForm.Settings.DataVisualSlot_DataChannels[6];
 
 
 
