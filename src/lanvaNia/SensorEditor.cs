@@ -502,7 +502,7 @@ namespace MapInterface
         private static decimal ToDecimal(double value, NumericUpDown control)
         {
             double limited = Math.Max((double)control.Minimum, Math.Min((double)control.Maximum, value));
-            return Math.Round((decimal)limited, control.DecimalPlaces);
+            return (decimal)limited;
         }
 
         private void ShowSensor()

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using MapInterface.Classes;
 using Xunit;
 
 namespace MapInterface.Tests
@@ -456,6 +457,44 @@ namespace MapInterface.Tests
                 Assert.Equal("Boost", window.Form.AnalogInputs[0].GetSensor().GetName());
                 Assert.Equal("[kPa]", window.Find<DataGridView>("dataGridView_fuelMap").TopLeftHeaderCell.Value);
                 Assert.Equal("250.00", window.Find<DataGridView>("dataGridView_fuelMap").Rows[0].HeaderCell.Value);
+            }
+        }
+
+        [Fact]
+        public void RenamedSensorKeepsItsExactCoefficientsAndBrokenFilesAreSkipped()
+        {
+            using (var window = new MainWindow())
+            {
+                string sensors = Path.Combine(window.WorkDirectory, "Sensors");
+                new XElement("sensor",
+                    new XElement("name", "Lambda"), new XElement("manufacturer", ""), new XElement("partnumber", ""),
+                    new XElement("unit", "AFR"), new XElement("decimalPlaces", "2"), new XElement("useFunctionCoeffs", "1"),
+                    new XElement("datapoints"),
+                    new XElement("functionCoeffs", "abcdef".Select(term => new XElement("coeff", new XAttribute("term", term), term == 'a' ? "0.0000012345" : "1.5")))
+                ).Save(Path.Combine(sensors, "Untitled.efs"));
+                File.WriteAllText(Path.Combine(sensors, "Broken.efs"), "not a sensor");
+
+                window.AnswerDialog = dialog =>
+                {
+                    if (dialog is SensorEditor)
+                    {
+                        ToolStripItemCollection file = MainWindow.Find<MenuStrip>(dialog, "menuStrip_main").Items.OfType<ToolStripMenuItem>().Single().DropDownItems;
+                        file.OfType<ToolStripMenuItem>().Single(x => x.Text == "Open...").PerformClick();
+                        MainWindow.Find<TextBox>(dialog, "textBox_name").Text = "Wideband";
+                        file.OfType<ToolStripMenuItem>().Single(x => x.Text == "Save").PerformClick();
+                        dialog.Close();
+                    }
+                    else
+                    {
+                        MainWindow.Accept(dialog);
+                    }
+                };
+                window.Click("Tools", "Sensor editor");
+
+                Sensor sensor = window.Form.Sensors.Single();
+                Assert.Equal("Wideband", sensor.GetName());
+                Assert.Equal(0.0000012345, sensor.GetCoeffA());
+                Assert.Equal(1.5, sensor.GetCoeffF());
             }
         }
 

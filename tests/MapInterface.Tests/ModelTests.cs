@@ -123,6 +123,8 @@ namespace MapInterface.Tests
             Assert.Equal("128", analogInput.GetFormattedValueString(128));
 
             var curve = new Sensor("MAP", "Bosch", "0 261", "kPa", 1);
+            Assert.Equal(0, curve.GetMinRawValue());
+            Assert.Equal(255, curve.GetMaxRawValue());
             curve.SetInterpolationValue(200, 250.0);
             curve.SetInterpolationValue(0, 10.0);
             analogInput.SetSensor(curve);

@@ -300,7 +300,7 @@ namespace MapInterface.Classes
 
         public byte GetMinRawValue()
         {
-            if (_useFunction)
+            if (_useFunction || _interpolationValues.Count == 0)
             {
                 return 0;
             }
@@ -310,7 +310,7 @@ namespace MapInterface.Classes
 
         public byte GetMaxRawValue()
         {
-            if (_useFunction)
+            if (_useFunction || _interpolationValues.Count == 0)
             {
                 return 255;
             }

@@ -236,27 +236,27 @@ namespace MapInterface.Classes
 
             var coeffA = new XElement("coeff");
             coeffA.SetAttributeValue("term", "a");
-            coeffA.SetValue(s.GetCoeffA().ToString("0.00000").Replace(',', '.'));
+            coeffA.SetValue(s.GetCoeffA().ToString(CultureInfo.InvariantCulture).Replace(',', '.'));
 
             var coeffB = new XElement("coeff");
             coeffB.SetAttributeValue("term", "b");
-            coeffB.SetValue(s.GetCoeffB().ToString("0.00000").Replace(',','.'));
+            coeffB.SetValue(s.GetCoeffB().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
 
             var coeffC = new XElement("coeff");
             coeffC.SetAttributeValue("term", "c");
-            coeffC.SetValue(s.GetCoeffC().ToString("0.00000").Replace(',','.'));
+            coeffC.SetValue(s.GetCoeffC().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
 
             var coeffD = new XElement("coeff");
             coeffD.SetAttributeValue("term", "d");
-            coeffD.SetValue(s.GetCoeffD().ToString("0.00000").Replace(',','.'));
+            coeffD.SetValue(s.GetCoeffD().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
 
             var coeffE = new XElement("coeff");
             coeffE.SetAttributeValue("term", "e");
-            coeffE.SetValue(s.GetCoeffE().ToString("0.00000").Replace(',','.'));
+            coeffE.SetValue(s.GetCoeffE().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
 
             var coeffF = new XElement("coeff");
             coeffF.SetAttributeValue("term", "f");
-            coeffF.SetValue(s.GetCoeffF().ToString("0.00000").Replace(',','.'));
+            coeffF.SetValue(s.GetCoeffF().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
 
             functionCoeffs.Add(coeffA);
             functionCoeffs.Add(coeffB);
@@ -296,7 +296,15 @@ namespace MapInterface.Classes
         {
             string filename = Path.GetFileName(fullFilename);
             var sensor = new Sensor("", "", "", "", 0, filename);
-            var doc = XElement.Load(fullFilename);
+            XElement doc;
+            try
+            {
+                doc = XElement.Load(fullFilename);
+            }
+            catch
+            {
+                return null;
+            }
             var nameTag = doc.Element("name");
             var manufacturerTag = doc.Element("manufacturer");
             var partNumberTag = doc.Element("partnumber");
@@ -393,12 +401,12 @@ namespace MapInterface.Classes
             if (functionCoeffs.Count() != 6)
                 return null;
 
-            var coeffAElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute.Value == "a");
-            var coeffBElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute.Value == "b");
-            var coeffCElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute.Value == "c");
-            var coeffDElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute.Value == "d");
-            var coeffEElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute.Value == "e");
-            var coeffFElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute.Value == "f");
+            var coeffAElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute?.Value == "a");
+            var coeffBElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute?.Value == "b");
+            var coeffCElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute?.Value == "c");
+            var coeffDElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute?.Value == "d");
+            var coeffEElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute?.Value == "e");
+            var coeffFElem = functionCoeffs.SingleOrDefault(x => x.FirstAttribute?.Value == "f");
 
             if (coeffAElem == null || coeffBElem == null || coeffCElem == null || coeffDElem == null ||
                 coeffEElem == null || coeffFElem == null)
