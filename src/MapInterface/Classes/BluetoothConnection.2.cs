@@ -37,12 +37,10 @@ namespace MapInterface.Classes
             {
                 try
                 {
-                    GattCommunicationStatus status = await _eFFCharacteristic.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.None);
-                    if (status != GattCommunicationStatus.Success) { return false; }
+                    await _eFFCharacteristic.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.None);
                 }
                 catch
                 {
-                    return false;
                 }
                 _eFFCharacteristic.ValueChanged -= Characteristic_ValueChanged;
                 _subscribedForCharacteristicNotifications = false;

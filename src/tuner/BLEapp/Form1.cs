@@ -318,7 +318,10 @@ namespace MapInterface
 
 			if (!this.IsHandleCreated) return;
 
-			pictureBox_startupActive.BackColor = IsBitSet(addflags, 0) ? Settings.IndicatorLight_color_active : Settings.IndicatorLight_color_inactive;
+			pictureBox_startupActive.Invoke(new EventHandler(delegate
+			{
+				pictureBox_startupActive.BackColor = IsBitSet(addflags, 0) ? Settings.IndicatorLight_color_active : Settings.IndicatorLight_color_inactive;
+			}));
 
 			textBox_startupPhase.Invoke(new EventHandler(delegate
 			{
