@@ -712,6 +712,7 @@ namespace MapInterface.Classes
             if (_scatterBackground == null | redrawAll == true)
             {
                 // New
+                _scatterBackground?.Dispose();
                 _scatterBackground = new Bitmap(canvasWidth, canvasHeight);
 
                 using (Graphics imageG = Graphics.FromImage(_scatterBackground))
@@ -909,6 +910,7 @@ namespace MapInterface.Classes
             if (_scatterPointsImage == null | redrawAll == true || _playback == true)
             {
                 // New points
+                _scatterPointsImage?.Dispose();
                 _scatterPointsImage = new Bitmap(plotWidth, plotHeight);
 
                 using (Graphics imageG = Graphics.FromImage(_scatterPointsImage))

@@ -25,6 +25,8 @@ namespace MapInterface.Classes
 
         private List<Object3D> Objects { get; set; }
 
+        private readonly Font _textFont = new Font(new FontFamily("Verdana"), 8, FontStyle.Regular);
+
         private const int _MARGINAL = 20;
 
         public Engine3D(Form1 parentForm, PictureBox canvas)
@@ -350,8 +352,8 @@ namespace MapInterface.Classes
                 if (Math.Abs(dif2) > 0.1)
                 {
                     usingAutoScale = true;
-                    autoScaleAdjust = minValue - min2;
-                    autoScaleRatio = (maxValue - minValue) / dif2;
+                    autoScaleAdjust = (double)minValue * dif2 / (maxValue - minValue) - min2;
+                    autoScaleRatio = (maxValue - minValue) / (double)dif2;
                 }
             }
 
@@ -509,7 +511,6 @@ namespace MapInterface.Classes
                 Objects.Add(l);
             }
 
-            var tFont = new FontFamily("Verdana");
             var tColor = Color.Black;
             var notchSize = (maxValue - minValue)*0.1;
             var notchSizeX = (Math.Min(map.GetMapSizeX(), map.GetMapSizeY()) - 1) * 0.1;
@@ -522,7 +523,7 @@ namespace MapInterface.Classes
 
                 var p1 = new Point3D(pointsX[x], minValue - notchSize, map.GetMapSizeY() - 1 + notchSizeX, 1.0);
                 aString = map.GetScaleXFormattedValue(x);
-                var text = new Text3D(aString, tColor, new Font(tFont, 8, FontStyle.Regular), p1);
+                var text = new Text3D(aString, tColor, _textFont, p1);
                 Objects.Add(text);
             }
 
@@ -530,7 +531,7 @@ namespace MapInterface.Classes
             {
                 var p1 = new Point3D((map.GetMapSizeX() / 2.0), minValue - notchSize, map.GetMapSizeY() - 1 + notchSizeA, 1.0);
                 var aString = map.GetScaleXUnitFormattedValue();
-                var text = new Text3D(aString, tColor, new Font(tFont, 8, FontStyle.Regular), p1);
+                var text = new Text3D(aString, tColor, _textFont, p1);
                 Objects.Add(text);
             }
 
@@ -549,7 +550,7 @@ namespace MapInterface.Classes
                 }
 
                 var p1 = new Point3D(map.GetMapSizeX() - 1 + notchSizeX, minValue - notchSize, pointsY[y], 1.0);
-                var text = new Text3D(aString, tColor, new Font(tFont, 8, FontStyle.Regular), p1);
+                var text = new Text3D(aString, tColor, _textFont, p1);
                 Objects.Add(text);
             }
 
@@ -557,7 +558,7 @@ namespace MapInterface.Classes
             {
                 var p1 = new Point3D(map.GetMapSizeX() - 1 + notchSizeA, minValue - notchSize, (map.GetMapSizeY() / 2.0), 1.0);
                 var aString = map.GetScaleYUnitFormattedValue();
-                var text = new Text3D(aString, tColor, new Font(tFont, 8, FontStyle.Regular), p1);
+                var text = new Text3D(aString, tColor, _textFont, p1);
                 Objects.Add(text);
             }
 
@@ -733,6 +734,7 @@ namespace MapInterface.Classes
                                 sf.Alignment = StringAlignment.Center;
                                 sf.LineAlignment = StringAlignment.Center;
                                 g.DrawString(p.Text, p.Font, tBrush, pf, sf);
+                                sf.Dispose();
                             }
                             g.Restore(s);
                         }
@@ -748,7 +750,10 @@ namespace MapInterface.Classes
                                     var y = (int)((p.CenterPoint.GetY() * -1.0) + oy);
 
                                     g.FillEllipse(tBrush, x - 3, y - 3, 6, 6);
-                                    g.DrawEllipse(new Pen(Color.Black, 2.0f), x - 4, y - 4, 8, 8);
+                                    using (aPen = new Pen(Color.Black, 2.0f))
+                                    {
+                                        g.DrawEllipse(aPen, x - 4, y - 4, 8, 8);
+                                    }
                                 }
                             }
                         }
@@ -757,6 +762,7 @@ namespace MapInterface.Classes
 
             }
             
+            g.Dispose();
             return image;
         }
 
