@@ -236,27 +236,27 @@ namespace MapInterface.Classes
 
             var coeffA = new XElement("coeff");
             coeffA.SetAttributeValue("term", "a");
-            coeffA.SetValue(s.GetCoeffA().ToString(CultureInfo.InvariantCulture).Replace(',', '.'));
+            coeffA.SetValue(s.GetCoeffA().ToString(CultureInfo.InvariantCulture));
 
             var coeffB = new XElement("coeff");
             coeffB.SetAttributeValue("term", "b");
-            coeffB.SetValue(s.GetCoeffB().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
+            coeffB.SetValue(s.GetCoeffB().ToString(CultureInfo.InvariantCulture));
 
             var coeffC = new XElement("coeff");
             coeffC.SetAttributeValue("term", "c");
-            coeffC.SetValue(s.GetCoeffC().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
+            coeffC.SetValue(s.GetCoeffC().ToString(CultureInfo.InvariantCulture));
 
             var coeffD = new XElement("coeff");
             coeffD.SetAttributeValue("term", "d");
-            coeffD.SetValue(s.GetCoeffD().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
+            coeffD.SetValue(s.GetCoeffD().ToString(CultureInfo.InvariantCulture));
 
             var coeffE = new XElement("coeff");
             coeffE.SetAttributeValue("term", "e");
-            coeffE.SetValue(s.GetCoeffE().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
+            coeffE.SetValue(s.GetCoeffE().ToString(CultureInfo.InvariantCulture));
 
             var coeffF = new XElement("coeff");
             coeffF.SetAttributeValue("term", "f");
-            coeffF.SetValue(s.GetCoeffF().ToString(CultureInfo.InvariantCulture).Replace(',','.'));
+            coeffF.SetValue(s.GetCoeffF().ToString(CultureInfo.InvariantCulture));
 
             functionCoeffs.Add(coeffA);
             functionCoeffs.Add(coeffB);
