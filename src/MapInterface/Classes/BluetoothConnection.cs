@@ -17,7 +17,7 @@ using System.Drawing;
 
 namespace MapInterface.Classes
 {
-    public partial class BluetoothConnection
+    public class BluetoothConnection
     {
         #region Variables
 
@@ -100,6 +100,23 @@ namespace MapInterface.Classes
             _watcher.Stopped += Watcher_Stopped;
 
             _watcher.Start();
+        }
+
+        public void StopDeviceSearch()
+        {
+            if (_watcher == null) { return; }
+
+            _watcher.Added -= Watcher_Added;
+            _watcher.Updated -= Watcher_Updated;
+            _watcher.Removed -= Watcher_Removed;
+            _watcher.EnumerationCompleted -= Watcher_EnumerationCompleted;
+            _watcher.Stopped -= Watcher_Stopped;
+
+            if (_watcher.Status == DeviceWatcherStatus.Started || _watcher.Status == DeviceWatcherStatus.EnumerationCompleted)
+            {
+                _watcher.Stop();
+            }
+            _watcher = null;
         }
 
         private void Watcher_Added(DeviceWatcher sender, DeviceInformation deviceInfo)
@@ -421,6 +438,32 @@ namespace MapInterface.Classes
             _pairingBusy = false;
 
             return returnInfo;
+        }
+
+        public async Task<bool> TryDisconnect()
+        {
+            if (!_isConnected) { return false; }
+
+            if (_subscribedForCharacteristicNotifications)
+            {
+                try
+                {
+                    await _eFFCharacteristic.WriteClientCharacteristicConfigurationDescriptorAsync(GattClientCharacteristicConfigurationDescriptorValue.None);
+                }
+                catch
+                {
+                }
+                _eFFCharacteristic.ValueChanged -= Characteristic_ValueChanged;
+                _subscribedForCharacteristicNotifications = false;
+            }
+
+            _eFFService?.Dispose();
+            _connectedBleDevice?.Dispose();
+            _eFFCharacteristic = null;
+            _eFFService = null;
+            _connectedBleDevice = null;
+            _isConnected = false;
+            return true;
         }
 
         #endregion 
