@@ -309,14 +309,14 @@ namespace MapInterface {
             checkBox_log_filterScatter.Checked = _parentForm.SettingsRuntime.Log_filterScatter;
             checkBox_log_linkScatter.Checked = _parentForm.SettingsRuntime.Log_linkScatterToLogView;
 
-            var dataChannelsX = new List<ComboboxAxisDatachannelItem>();
-            var dataChannelsY = new List<ComboboxAxisDatachannelItem>();
-            var dataChannelsZ = new List<ComboboxAxisDatachannelItem>();
+            var dataChannelsX = new List<ComboboxDataChannelItem>();
+            var dataChannelsY = new List<ComboboxDataChannelItem>();
+            var dataChannelsZ = new List<ComboboxDataChannelItem>();
 
             for (int i = 0; i < _parentForm.DataChannels.Length; i++) {
                 DataChannel dataChannel = _parentForm.DataChannels[i];
                 if (dataChannel.VisualUse()) {
-                    var item = new ComboboxAxisDatachannelItem(dataChannel);
+                    var item = new ComboboxDataChannelItem(dataChannel);
                     dataChannelsX.Add(item);
                     dataChannelsY.Add(item);
                     dataChannelsZ.Add(item);
