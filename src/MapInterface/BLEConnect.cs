@@ -194,7 +194,7 @@ namespace MapInterface
             string message;
             try
             {
-                PairingRetunInfo result = await _btConnection.TryPairing(listBox_devices.SelectedItem as BleDevice);
+                PairingReturnInfo result = await _btConnection.TryPairing(listBox_devices.SelectedItem as BleDevice);
                 message = result.Message;
             }
             catch (Exception ex)

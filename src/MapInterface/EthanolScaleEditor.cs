@@ -74,16 +74,16 @@ namespace MapInterface
         {
             int controlNumber = int.Parse(currentControl.Name.Substring(20));
 
-            NumericUpDown nudNext = GetControl(controlNumber - 1);
+            NumericUpDown nudPrevious = GetControl(controlNumber - 1);
 
             //Don't propagate if setting greater than previous
-            if  (currentControl.Value > nudNext.Value) return;
+            if  (currentControl.Value > nudPrevious.Value) return;
 
             //Set previous to current value - 1
             int value = (int)currentControl.Value - 1;
-            if (value > nudNext.Maximum) value = (int)nudNext.Maximum;
-            if (value < nudNext.Minimum) value = (int)nudNext.Minimum;
-            nudNext.Value = value;
+            if (value > nudPrevious.Maximum) value = (int)nudPrevious.Maximum;
+            if (value < nudPrevious.Minimum) value = (int)nudPrevious.Minimum;
+            nudPrevious.Value = value;
         }
 
         private int CalculateScaleStep(NumericUpDown low, NumericUpDown high)
@@ -101,11 +101,11 @@ namespace MapInterface
             }
             else
             {
-                int newScale10 = scaleTable[10] - (10 - 0);
+                int maximum = scaleTable[10] - (10 - 0);
 
                 ValidateValue((NumericUpDown)sender);
-                if (((NumericUpDown)sender).Value > newScale10)
-                    ((NumericUpDown)sender).Value = newScale10;
+                if (((NumericUpDown)sender).Value > maximum)
+                    ((NumericUpDown)sender).Value = maximum;
 
                 int start = (int)((NumericUpDown)sender).Value;
 
@@ -190,11 +190,11 @@ namespace MapInterface
             }
             else
             {
-                int newScale0 = scaleTable[0] + (10 - 0);
+                int minimum = scaleTable[0] + (10 - 0);
 
                 ValidateValue((NumericUpDown)sender);
-                if (((NumericUpDown)sender).Value < newScale0)
-                    ((NumericUpDown)sender).Value = newScale0;
+                if (((NumericUpDown)sender).Value < minimum)
+                    ((NumericUpDown)sender).Value = minimum;
 
                 int start = (int)GetControl(0).Value;
 

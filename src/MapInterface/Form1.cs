@@ -295,8 +295,8 @@ namespace MapInterface
             StartupMap.CalculateStartupDecayMapCoordinates(dataGridView_startupDecayMap);
             CrankMap.CalculateMapCoordinates(dataGridView_crankMap);
             CrankHoldMap.CalculateMapCoordinates(dataGridView_crankHoldMap);
-            CrankMap.CalculateCrankPulseMapMapCoordinates(dataGridView_crankPulseMap);
-            CrankHoldMap.CalculateCrankPulseMapMapCoordinates(dataGridView_crankHoldPulseMap);
+            CrankMap.CalculateCrankPulseMapCoordinates(dataGridView_crankPulseMap);
+            CrankHoldMap.CalculateCrankPulseMapCoordinates(dataGridView_crankHoldPulseMap);
             RedrawFuelMapValues();
             RedrawCompMapValues();
             RedrawCompMapEthanolValues();
@@ -325,26 +325,26 @@ namespace MapInterface
             trackBar_scatter_begin_value = trackBar_scatter_begin.Value;
             trackBar_scatter_end_value = trackBar_scatter_end.Value;
 
-            List<ComboboxAnalogInputItem> analogIn1Sources = new List<ComboboxAnalogInputItem>();
-            List<ComboboxAnalogInputItem> analogIn2Sources = new List<ComboboxAnalogInputItem>();
+            List<ComboboxAnalogInputItem> fuelMapAnalogInputs = new List<ComboboxAnalogInputItem>();
+            List<ComboboxAnalogInputItem> compMapAnalogInputs = new List<ComboboxAnalogInputItem>();
 
             for (int i = 0; i < AnalogInputs.Length; i++)
             {
                 Classes.AnalogInput input = AnalogInputs.ElementAt<Classes.AnalogInput>(i);
 
-                analogIn1Sources.Add(new ComboboxAnalogInputItem(input));
-                analogIn2Sources.Add(new ComboboxAnalogInputItem(input));
+                fuelMapAnalogInputs.Add(new ComboboxAnalogInputItem(input));
+                compMapAnalogInputs.Add(new ComboboxAnalogInputItem(input));
             }
             comboBox_fuel_map_analog_input.Items.Clear();
             comboBox_fuel_map_analog_input.DisplayMember = "Text";
             comboBox_fuel_map_analog_input.ValueMember = "Id";
-            comboBox_fuel_map_analog_input.DataSource = analogIn1Sources;
+            comboBox_fuel_map_analog_input.DataSource = fuelMapAnalogInputs;
             comboBox_fuel_map_analog_input.SelectedValue = Settings.FuelMap_analogInput_id;
             //
             comboBox_comp_map_analog_input.Items.Clear();
             comboBox_comp_map_analog_input.DisplayMember = "Text";
             comboBox_comp_map_analog_input.ValueMember = "Id";
-            comboBox_comp_map_analog_input.DataSource = analogIn2Sources;
+            comboBox_comp_map_analog_input.DataSource = compMapAnalogInputs;
             comboBox_comp_map_analog_input.SelectedValue = Settings.CompMap_analogInput_id;
             //
             comboBox_fuel_map_analog_input.SelectedIndexChanged += new EventHandler(this.comboBox_fuel_map_analog_input_SelectedIndexChanged);
@@ -3793,26 +3793,26 @@ namespace MapInterface
             if (_fuelMapLinePoints.Count <= 0)
                 return;
 
-            using (var myPen = new Pen(Color.FromArgb(120, Color.Black), 2))
+            using (var pen = new Pen(Color.FromArgb(120, Color.Black), 2))
             {
                 try
                 {
                     using (var path = new GraphicsPath())
                     {
                         path.AddLines(_fuelMapLinePoints.ToArray());
-                        e.Graphics.DrawPath(myPen, path);
+                        e.Graphics.DrawPath(pen, path);
                     }
 
                     var lastPoint = _fuelMapLinePoints.ElementAt(_fuelMapLinePoints.Count - 1);
 
-                    e.Graphics.DrawEllipse(myPen, lastPoint.X - 4, lastPoint.Y - 4, 8, 8);
+                    e.Graphics.DrawEllipse(pen, lastPoint.X - 4, lastPoint.Y - 4, 8, 8);
 
-                    using (var myPen2 = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
+                    using (var dashPen = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
                     {
-                        myPen2.DashStyle = DashStyle.Dash;
+                        dashPen.DashStyle = DashStyle.Dash;
 
-                        e.Graphics.DrawLine(myPen2, lastPoint.X, 0, lastPoint.X, dataGridView_fuelMap.Size.Height);
-                        e.Graphics.DrawLine(myPen2, 0, lastPoint.Y, dataGridView_fuelMap.Size.Width, lastPoint.Y);
+                        e.Graphics.DrawLine(dashPen, lastPoint.X, 0, lastPoint.X, dataGridView_fuelMap.Size.Height);
+                        e.Graphics.DrawLine(dashPen, 0, lastPoint.Y, dataGridView_fuelMap.Size.Width, lastPoint.Y);
                     }
                 }
                 catch
@@ -3824,86 +3824,86 @@ namespace MapInterface
 
         private void PaintInfoCompMap(object sender, PaintEventArgs e)
         {
-            using (var myPen = new Pen(Color.FromArgb(120, Color.Black), 2))
+            using (var pen = new Pen(Color.FromArgb(120, Color.Black), 2))
             {
                 var point = (PointF) _compMapLinePoint;
 
-                e.Graphics.DrawEllipse(myPen, point.X - 4, point.Y - 4, 8, 8);
+                e.Graphics.DrawEllipse(pen, point.X - 4, point.Y - 4, 8, 8);
 
-                using (var myPen2 = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
+                using (var dashPen = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
                 {
-                    myPen2.DashStyle = DashStyle.Dash;
+                    dashPen.DashStyle = DashStyle.Dash;
 
-                    e.Graphics.DrawLine(myPen2, point.X, 0, point.X, dataGridView_compMap.Size.Height);
+                    e.Graphics.DrawLine(dashPen, point.X, 0, point.X, dataGridView_compMap.Size.Height);
                 }
             }
         }
 
         private void PaintInfoCompMapEthanol(object sender, PaintEventArgs e)
         {
-            using (var myPen = new Pen(Color.FromArgb(120, Color.Black), 2))
+            using (var pen = new Pen(Color.FromArgb(120, Color.Black), 2))
             {
                 var point = (PointF) _compMapEthanolLinePoint;
 
-                e.Graphics.DrawEllipse(myPen, point.X - 4, point.Y - 4, 8, 8);
+                e.Graphics.DrawEllipse(pen, point.X - 4, point.Y - 4, 8, 8);
 
-                using (var myPen2 = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
+                using (var dashPen = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
                 {
-                    myPen2.DashStyle = DashStyle.Dash;
+                    dashPen.DashStyle = DashStyle.Dash;
 
-                    e.Graphics.DrawLine(myPen2, point.X, 0, point.X, dataGridView_compMapEthanol.Size.Height);
+                    e.Graphics.DrawLine(dashPen, point.X, 0, point.X, dataGridView_compMapEthanol.Size.Height);
                 }
             }
         }
 
         private void PaintInfoStartupMap(object sender, PaintEventArgs e)
         {
-            using (var myPen = new Pen(Color.FromArgb(120, Color.Black), 2))
+            using (var pen = new Pen(Color.FromArgb(120, Color.Black), 2))
             {
                 var point = (PointF) _startupMapLinePoint;
 
-                e.Graphics.DrawEllipse(myPen, point.X - 4, point.Y - 4, 8, 8);
+                e.Graphics.DrawEllipse(pen, point.X - 4, point.Y - 4, 8, 8);
 
-                using (var myPen2 = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
+                using (var dashPen = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
                 {
-                    myPen2.DashStyle = DashStyle.Dash;
+                    dashPen.DashStyle = DashStyle.Dash;
 
-                    e.Graphics.DrawLine(myPen2, point.X, 0, point.X, dataGridView_startupMap.Size.Height);
-                    e.Graphics.DrawLine(myPen2, 0, point.Y, dataGridView_startupMap.Size.Width, point.Y);
+                    e.Graphics.DrawLine(dashPen, point.X, 0, point.X, dataGridView_startupMap.Size.Height);
+                    e.Graphics.DrawLine(dashPen, 0, point.Y, dataGridView_startupMap.Size.Width, point.Y);
                 }
             }
         }
 
         private void PaintInfoStartupHoldMap(object sender, PaintEventArgs e)
         {
-            using (var myPen = new Pen(Color.FromArgb(120, Color.Black), 2))
+            using (var pen = new Pen(Color.FromArgb(120, Color.Black), 2))
             {
                 var point = (PointF) _startupHoldMapLinePoint;
 
-                e.Graphics.DrawEllipse(myPen, point.X - 4, point.Y - 4, 8, 8);
+                e.Graphics.DrawEllipse(pen, point.X - 4, point.Y - 4, 8, 8);
 
-                using (var myPen2 = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
+                using (var dashPen = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
                 {
-                    myPen2.DashStyle = DashStyle.Dash;
+                    dashPen.DashStyle = DashStyle.Dash;
 
-                    e.Graphics.DrawLine(myPen2, 0, point.Y, dataGridView_startupHoldMap.Size.Width, point.Y);
+                    e.Graphics.DrawLine(dashPen, 0, point.Y, dataGridView_startupHoldMap.Size.Width, point.Y);
                 }
             }
         }
 
         private void PaintInfoStartupDecayMap(object sender, PaintEventArgs e)
         {
-            using (var myPen = new Pen(Color.FromArgb(120, Color.Black), 2))
+            using (var pen = new Pen(Color.FromArgb(120, Color.Black), 2))
             {
                 var point = (PointF) _startupDecayMapLinePoint;
 
-                e.Graphics.DrawEllipse(myPen, point.X - 4, point.Y - 4, 8, 8);
+                e.Graphics.DrawEllipse(pen, point.X - 4, point.Y - 4, 8, 8);
 
-                using (var myPen2 = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
+                using (var dashPen = new Pen(Color.FromArgb(120, Color.OrangeRed), 2))
                 {
-                    myPen2.DashStyle = DashStyle.Dash;
+                    dashPen.DashStyle = DashStyle.Dash;
 
-                    e.Graphics.DrawLine(myPen2, 0, point.Y, dataGridView_startupDecayMap.Size.Width, point.Y);
+                    e.Graphics.DrawLine(dashPen, 0, point.Y, dataGridView_startupDecayMap.Size.Width, point.Y);
                 }
             }
         }
@@ -6350,16 +6350,16 @@ namespace MapInterface
             // update coolant (startup) temperature box, if it already contains valid data
             if (string.IsNullOrEmpty(this.textBox_startupTemperature.Text) == false)
             {
-                var getTemperature = (sbyte)DataChannels[18].GetValueRaw(true);
+                var startupTemperature = (sbyte)DataChannels[18].GetValueRaw(true);
                 this.textBox_startupTemperature.Invoke(new EventHandler(delegate (object a, EventArgs b)
                 {
                     if (this.SettingsRuntime.UseCelsius == true)
                     {
-                        this.textBox_startupTemperature.Text = getTemperature.ToString("+#;-#;0");
+                        this.textBox_startupTemperature.Text = startupTemperature.ToString("+#;-#;0");
                     }
                     else
                     {
-                        int fahrenheit = this.temperatureConverter.CelsiusToFahrenheit(getTemperature);
+                        int fahrenheit = this.temperatureConverter.CelsiusToFahrenheit(startupTemperature);
                         this.textBox_startupTemperature.Text = fahrenheit.ToString("+#;-#;0");
                     }
                 }));
@@ -6560,9 +6560,9 @@ namespace MapInterface
                 return;
             }
 
-            var ins = data[1];
+            var code = data[1];
 
-            if (ins == 3)
+            if (code == 3)
             {
                 if (data.Length == 4)
                 {
@@ -6648,14 +6648,14 @@ namespace MapInterface
                     UpdateProgramLayout();
                 }
             }
-            else if (ins == 4)
+            else if (code == 4)
             {
                 if (data.Length == 4)
                 {
                     Settings.RPM_mode = data[3];
                 }
             }
-            else if (ins == 61)
+            else if (code == 61)
             {
                 if (data.Length == 19)
                 {
@@ -6674,7 +6674,7 @@ namespace MapInterface
                     _timer_fault_age.Enabled = true;
                 }
             }
-            else if (ins == 70)
+            else if (code == 70)
             {
                 string firmware = "";
                 for (var dataIterator = 3; dataIterator < data.Length; ++dataIterator)
@@ -6689,7 +6689,7 @@ namespace MapInterface
                     });
                 }
             }
-            else if (ins == 81)
+            else if (code == 81)
             {
                 if (data.Length == 4)
                 {
@@ -6704,11 +6704,11 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 101)
+            else if (code == 101)
             {
                 if (data.Length == 18)
                 {
-                    ushort test1 = BitConverter.ToUInt16(new byte[] { data[13], data[14] }, 0);
+                    ushort rpmRaw = BitConverter.ToUInt16(new byte[] { data[13], data[14] }, 0);
 
                     DataChannels[3].SetValueRaw(data[3]);
                     DataChannels[6].SetValueRaw((sbyte)data[4]);
@@ -6720,7 +6720,7 @@ namespace MapInterface
                     DataChannels[14].SetValueRaw(data[10]);
                     DataChannels[1].SetValueRaw(data[11]);
                     DataChannels[2].SetValueRaw(data[12]);
-                    DataChannels[0].SetValueRaw(test1);
+                    DataChannels[0].SetValueRaw(rpmRaw);
                     DataChannels[7].SetValueRaw(data[15]);
                     DataChannels[8].SetValueRaw(data[16]);
                     DataChannels[9].SetValueRaw(data[17]);
@@ -6776,7 +6776,7 @@ namespace MapInterface
                     UpdateFaultCodes();
                 }
             }
-            else if (ins == 102)
+            else if (code == 102)
             {
                 if (data.Length == 11)
                 {
@@ -6792,7 +6792,7 @@ namespace MapInterface
                     UpdateStartupInformation();
                 }
             }
-            else if (ins == 122)
+            else if (code == 122)
             {
                 MessageBox.Show("Writing permanent tune ready!", "Device", MessageBoxButtons.OK);
                 if (_btConnection.IsConnected())
@@ -6800,7 +6800,7 @@ namespace MapInterface
                     StartPollTimers();
                 }
             }
-            else if (ins == 150)
+            else if (code == 150)
             {
                 if ((Settings.DeviceId == 100 || Settings.DeviceId == 200) && data.Length == 124)
                 {
@@ -6831,7 +6831,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 151)
+            else if (code == 151)
             {
                 if (data.Length == 14)
                 {
@@ -6841,7 +6841,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 152)
+            else if (code == 152)
             {
                 if (data.Length == 14)
                 {
@@ -6851,7 +6851,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 153)
+            else if (code == 153)
             {
                 if (data.Length == 14)
                 {
@@ -6865,7 +6865,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 154)
+            else if (code == 154)
             {
                 if (data.Length == 14)
                 {
@@ -6874,7 +6874,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 155)
+            else if (code == 155)
             {
                 if (data.Length == 14)
                 {
@@ -6888,7 +6888,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 156)
+            else if (code == 156)
             {
                 if (data.Length == 14)
                 {
@@ -6897,7 +6897,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 157)
+            else if (code == 157)
             {
                 if (data.Length == 4)
                 {
@@ -6918,7 +6918,7 @@ namespace MapInterface
                     }
                 }
             }
-            else if (ins == 158)
+            else if (code == 158)
             {
                 if (data.Length == 4)
                 {
@@ -6938,7 +6938,7 @@ namespace MapInterface
                     }
                 }
             }
-            else if (ins == 160)
+            else if (code == 160)
             {
                 if (data.Length == 63)
                 {
@@ -6957,7 +6957,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 161)
+            else if (code == 161)
             {
                 if (data.Length == 13)
                 {
@@ -6970,7 +6970,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 162)
+            else if (code == 162)
             {
                 if (data.Length == 13)
                 {
@@ -6983,7 +6983,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 163)
+            else if (code == 163)
             {
                 if (data.Length == 63)
                 {
@@ -7002,7 +7002,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 164)
+            else if (code == 164)
             {
                 if (data.Length == 63)
                 {
@@ -7021,7 +7021,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 165)
+            else if (code == 165)
             {
                 if (data.Length == 13)
                 {
@@ -7034,7 +7034,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 166)
+            else if (code == 166)
             {
                 if (data.Length == 13)
                 {
@@ -7047,7 +7047,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (ins == 238)
+            else if (code == 238)
             {
                 if (data.Length == 4)
                 {
@@ -7065,7 +7065,7 @@ namespace MapInterface
                     }
                 }
             }
-            else if (ins == 241)
+            else if (code == 241)
             {
                 MessageBox.Show("Tune unlocked.", "Device", MessageBoxButtons.OK);
                 if (connectionPhase == CONNECTION_PHASE.CHECKING_LOCK)
@@ -7074,31 +7074,31 @@ namespace MapInterface
                     ContinueConnectProcedure();
                 }
             }
-            else if (ins == 242)
+            else if (code == 242)
             {
                 MessageBox.Show("Wrong password!", "Device", MessageBoxButtons.OK);
             }
-            else if (ins == 243)
+            else if (code == 243)
             {
                 MessageBox.Show("Password locked! Restart device.", "Device", MessageBoxButtons.OK);
             }
-            else if (ins == 246)
+            else if (code == 246)
             {
                 MessageBox.Show("Password changed.", "Device", MessageBoxButtons.OK);
             }
-            else if (ins == 247)
+            else if (code == 247)
             {
                 MessageBox.Show("Wrong password!", "Device", MessageBoxButtons.OK);
             }
-            else if (ins == 251)
+            else if (code == 251)
             {
                 MessageBox.Show("Tune locking updated.", "Device", MessageBoxButtons.OK);
             }
-            else if (ins == 252)
+            else if (code == 252)
             {
                 MessageBox.Show("Wrong password!", "Device", MessageBoxButtons.OK);
             }
-            else if (ins == 255)
+            else if (code == 255)
             {
                 var debugMessage = "";
                 for (var i = 0; i < data.Length; ++i)
@@ -8182,12 +8182,12 @@ namespace MapInterface
             {
                 for (int i = 0; i < DataVisualSlots.Count(); ++i)
                 {
-                    DataVisualSlot _DataVisualSlot = DataVisualSlots[i];
-                    if (_DataVisualSlot == null) continue;
-                    DataChannel _DataChannel = _DataVisualSlot.GetDataChannel();
-                    if (_DataChannel == null) continue;
-                    Gauge _Gauge = _DataChannel.GetGauge();
-                    if (_Gauge != null) _Gauge.forceRedraw = true;
+                    DataVisualSlot slot = DataVisualSlots[i];
+                    if (slot == null) continue;
+                    DataChannel channel = slot.GetDataChannel();
+                    if (channel == null) continue;
+                    Gauge gauge = channel.GetGauge();
+                    if (gauge != null) gauge.forceRedraw = true;
                 }
             }
 

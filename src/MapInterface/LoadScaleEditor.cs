@@ -628,10 +628,10 @@ namespace MapInterface
                 ValidateValue((NumericUpDown)sender);
                 if (((NumericUpDown)sender).Value > maximum) ((NumericUpDown)sender).Value = maximum;
 
-                int low = (int)GetControl(0).Value;
+                int high = (int)GetControl(0).Value;
                 int stepSize = CalculateLoadStep(GetControl(0), GetControl(0xa));
                 _propagate = false;
-                for (int column = 1; column <= 9; column++) GetControl(column).Value = low - (column * stepSize);
+                for (int column = 1; column <= 9; column++) GetControl(column).Value = high - (column * stepSize);
                 _propagate = true;
             }
         }

@@ -915,21 +915,21 @@ namespace MapInterface {
 
 
         private void button_autorange_x_Click(object sender, EventArgs e) {
-            Set((int)comboBox_x_axis.SelectedValue, numericUpDown_x_min, numericUpDown_x_max);
+            SetAutorange((int)comboBox_x_axis.SelectedValue, numericUpDown_x_min, numericUpDown_x_max);
             UpdateRealValuesX();
         }
 
         private void button_autorange_y_Click(object sender, EventArgs e) {
-            Set((int)comboBox_y_axis.SelectedValue, numericUpDown_y_min, numericUpDown_y_max);
+            SetAutorange((int)comboBox_y_axis.SelectedValue, numericUpDown_y_min, numericUpDown_y_max);
             UpdateRealValuesY();
         }
 
         private void button_autorange_z_Click(object sender, EventArgs e) {
-            Set((int)comboBox_z_axis.SelectedValue, numericUpDown_z_min, numericUpDown_z_max);
+            SetAutorange((int)comboBox_z_axis.SelectedValue, numericUpDown_z_min, numericUpDown_z_max);
             UpdateRealValuesZ();
         }
 
-        private void Set(int ch, NumericUpDown controlMin, NumericUpDown controlMax) {
+        private void SetAutorange(int ch, NumericUpDown controlMin, NumericUpDown controlMax) {
             if (_log.GetLogLength() == 0) {
                 MessageBox.Show("Log is empty!", "Error", MessageBoxButtons.OK);
                 return;

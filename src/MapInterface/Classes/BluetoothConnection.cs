@@ -388,9 +388,9 @@ namespace MapInterface.Classes
             }
         }
 
-        public async Task<PairingRetunInfo> TryPairing(BleDevice targetDevice)
+        public async Task<PairingReturnInfo> TryPairing(BleDevice targetDevice)
         {
-            PairingRetunInfo returnInfo = new PairingRetunInfo();
+            PairingReturnInfo returnInfo = new PairingReturnInfo();
 
             if (_isConnected)
             {

@@ -137,7 +137,7 @@ namespace MapInterface.Classes
             }
         }
 
-        public void CalculateCrankPulseMapMapCoordinates(DataGridView g)
+        public void CalculateCrankPulseMapCoordinates(DataGridView g)
         {
             for (int i = 0; i < g.RowCount; i++)
             {

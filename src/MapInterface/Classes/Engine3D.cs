@@ -27,7 +27,7 @@ namespace MapInterface.Classes
 
         private readonly Font _textFont = new Font(new FontFamily("Verdana"), 8, FontStyle.Regular);
 
-        private const int _MARGINAL = 20;
+        private const int _MARGIN = 20;
 
         public Engine3D(Form1 parentForm, PictureBox canvas)
         {
@@ -347,13 +347,13 @@ namespace MapInterface.Classes
 
             if (_parent.Settings.Map3D_autoscale)
             {
-                var min2 = map.GetMapMinValue();
-                var dif2 = map.GetMapMaxValue() - min2;
-                if (Math.Abs(dif2) > 0.1)
+                var mapMin = map.GetMapMinValue();
+                var mapRange = map.GetMapMaxValue() - mapMin;
+                if (Math.Abs(mapRange) > 0.1)
                 {
                     usingAutoScale = true;
-                    autoScaleAdjust = (double)minValue * dif2 / (maxValue - minValue) - min2;
-                    autoScaleRatio = (maxValue - minValue) / (double)dif2;
+                    autoScaleAdjust = (double)minValue * mapRange / (maxValue - minValue) - mapMin;
+                    autoScaleRatio = (maxValue - minValue) / (double)mapRange;
                 }
             }
 
@@ -599,7 +599,7 @@ namespace MapInterface.Classes
 
             // find mag needed to achieve minsize in x/y axis
             var mag = Math.Sqrt(Math.Pow(map.GetMapSizeX(), 2.0) + Math.Pow(map.GetMapSizeY(), 2.0));
-            var sx = (minSize - 2 * _MARGINAL) / mag;
+            var sx = (minSize - 2 * _MARGIN) / mag;
 
             // find mag needed to achieve height/3 in z axis
             var mag2 = (_canvas.Height * 0.30) / (maxValue - minValue);
@@ -673,7 +673,7 @@ namespace MapInterface.Classes
                         if (_parent.Settings.Map3D_wireframeOnly == false)
                         {
                             // If we're looking at the map from the sides, the planes will have 0 width or height
-                            // if we render it we'll get a PathGardient out of memory error
+                            // if we render it we'll get a PathGradient out of memory error
                             var pMinX = points.Min(x => x.X);
                             var pMaxX = points.Max(x => x.X);
                             var deltaX = pMaxX - pMinX;

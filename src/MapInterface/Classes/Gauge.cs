@@ -219,17 +219,17 @@ namespace MapInterface.Classes {
 
         //draw the dial background and tick marks on an offscreen bitmap
         private Bitmap PreRender(PictureBox canvas, string unit, Settings settings, double cenX, double cenY, double diameter, double radius) {
-            var b = new Bitmap(canvas.Width, canvas.Height);
-            var bitmapGraphics = Graphics.FromImage(b);
+            var bitmap = new Bitmap(canvas.Width, canvas.Height);
+            var bitmapGraphics = Graphics.FromImage(bitmap);
             bitmapGraphics.Clear(Color.Transparent);
             var rect = new Rectangle((int)(cenX - radius), (int)(cenY - radius), (int)diameter, (int)diameter);
             using(var p = new GraphicsPath()) {
                 p.AddEllipse(rect);
-                using(var b2 = new PathGradientBrush(p)) {
-                    b2.CenterPoint = new PointF((float)cenX, (float)cenY);
-                    b2.CenterColor = settings.Gauge_color_face_center;
-                    b2.SurroundColors = new[] { settings.Gauge_color_face_edge };
-                    bitmapGraphics.FillPath(b2, p);
+                using(var faceBrush = new PathGradientBrush(p)) {
+                    faceBrush.CenterPoint = new PointF((float)cenX, (float)cenY);
+                    faceBrush.CenterColor = settings.Gauge_color_face_center;
+                    faceBrush.SurroundColors = new[] { settings.Gauge_color_face_edge };
+                    bitmapGraphics.FillPath(faceBrush, p);
                 }
             }
             using(var p = new Pen(Color.Black, 2f)) bitmapGraphics.DrawEllipse(p, rect); //black border
@@ -242,12 +242,12 @@ namespace MapInterface.Classes {
                 bitmapGraphics.DrawArc(p, markGroupRect, (float)START_ANGLE, (float)SWEEP_ANGLE);
                 //draw the labels inside the dial face
                 var sFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                var font = new FontFamily("Verdana");
+                var fontFamily = new FontFamily("Verdana");
                 var fontSize = (float)Mapper.MapDouble(diameter, 145.0, 240.0, 6.0, 11.0);
                 if(fontSize < 6.0f) fontSize = 6.0f;
                 if(fontSize > 11.0f) fontSize = 11.0f;
-                var f = new Font(font, fontSize, FontStyle.Bold);
-                using(var b4 = new SolidBrush(settings.Gauge_color_numbers)) {
+                var f = new Font(fontFamily, fontSize, FontStyle.Bold);
+                using(var numberBrush = new SolidBrush(settings.Gauge_color_numbers)) {
                     for(var i = 0; i < _tickAngles.Count; i++) {
                         var tickPoint1 = ArcPoint(_tickAngles.ElementAt(i), markGroupRadius * 0.9, cenX, cenY); //the lines are 10% shorter
                         var tickPoint2 = ArcPoint(_tickAngles.ElementAt(i), markGroupRadius, cenX, cenY);
@@ -255,38 +255,38 @@ namespace MapInterface.Classes {
                         var labelPoint = ArcPoint(_tickAngles.ElementAt(i), markGroupRadius * 0.7, cenX, cenY); //the labels are 30% closer to the center
                         //temp gauge or fuel pressure gauge
                         if(_analogInput == null && _rpmConverter == null) {
-                            var dFormat = _tickValues.ElementAt(i) * _rawToRealMultiplier / _renderValueDivider;
-                            var val = dFormat.ToString(_valueFormatter);
-                            bitmapGraphics.DrawString(val, f, b4, labelPoint, sFormat);
+                            var labelValue = _tickValues.ElementAt(i) * _rawToRealMultiplier / _renderValueDivider;
+                            var val = labelValue.ToString(_valueFormatter);
+                            bitmapGraphics.DrawString(val, f, numberBrush, labelPoint, sFormat);
                         } else if(_analogInput != null) {
                             var val = _analogInput.GetFormattedValueString((byte)_tickValues.ElementAt(i)); //might replace a number with >, <
-                            bitmapGraphics.DrawString(val, f, b4, labelPoint, sFormat);
+                            bitmapGraphics.DrawString(val, f, numberBrush, labelPoint, sFormat);
                         } else if(_rpmConverter != null) {
                             var val = (_tickValues.ElementAt(i) / _renderValueDivider).ToString(_valueFormatter).Replace(',', '.');
-                            bitmapGraphics.DrawString(val, f, b4, labelPoint, sFormat);
+                            bitmapGraphics.DrawString(val, f, numberBrush, labelPoint, sFormat);
                         }
                     }
                 }
                 sFormat.Dispose();
-                font.Dispose();
+                fontFamily.Dispose();
             }
-            using(var b5 = new SolidBrush(settings.Gauge_color_unit)) {
+            using(var unitBrush = new SolidBrush(settings.Gauge_color_unit)) {
                 //draw the unit string inside the dial face
                 var unitPoint = ArcPoint(90.0, radius * 0.75, cenX, cenY);
                 var sFormat = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                var font = new FontFamily("Verdana");
+                var fontFamily = new FontFamily("Verdana");
                 var fontSize = (float)Mapper.MapDouble(diameter, 145.0, 240.0, 6.0, 11.0);
                 if(fontSize < 6.0f) fontSize = 6.0f;
                 if(fontSize > 11.0f) fontSize = 11.0f;
-                using(var f = new Font(font, fontSize, FontStyle.Bold)) {
-                    if(_analogInput == null) bitmapGraphics.DrawString(unit, f, b5, unitPoint, sFormat);
+                using(var f = new Font(fontFamily, fontSize, FontStyle.Bold)) {
+                    if(_analogInput == null) bitmapGraphics.DrawString(unit, f, unitBrush, unitPoint, sFormat);
                     else {
                         var unitStr = _analogInput.GetUnit();
-                        bitmapGraphics.DrawString(unitStr, f, b5, unitPoint, sFormat);
+                        bitmapGraphics.DrawString(unitStr, f, unitBrush, unitPoint, sFormat);
                     }
                 }
                 sFormat.Dispose();
-                font.Dispose();
+                fontFamily.Dispose();
             }
             //draw the center cap last            
             var capDiameter = diameter * 0.1; //cap is 10% of Dial Diameter
@@ -302,7 +302,7 @@ namespace MapInterface.Classes {
                 }
             }
             using(var p = new Pen(Color.DimGray, 2)) bitmapGraphics.DrawEllipse(p, centerCapRect); //outline
-            return b;
+            return bitmap;
         }
 
         public int GetValueRaw() {

@@ -50,7 +50,7 @@ namespace MapInterface.Classes
         private int[] _channelMaxValuesRawSmooth;
 
         // Search bar
-        private double _searcBarLocation = 1;
+        private double _searchBarLocation = 1;
         private const int _TIMESCALE_HEIGHT = 20;
         private Color _searchBarColor = Color.DodgerBlue;
         private const float _SEARCH_BAR_MARGIN = 3;
@@ -172,7 +172,7 @@ namespace MapInterface.Classes
             _active = true;
 
             // Scroll to the end of log
-            _searcBarLocation = 1;
+            _searchBarLocation = 1;
 
             // Success
             return true;
@@ -465,7 +465,7 @@ namespace MapInterface.Classes
 
                                 List<int> mapping = new List<int>();
 
-                                int nro = 0;
+                                int matchedChannelCount = 0;
 
                                 for (int i = 0; i < headerCount; i++)
                                 {
@@ -479,12 +479,12 @@ namespace MapInterface.Classes
 
                                     if (index != -1)
                                     {
-                                        nro++;
+                                        matchedChannelCount++;
                                     }                                    
                                 }
 
 
-                                if (nro == 0)
+                                if (matchedChannelCount == 0)
                                 {
                                     MessageBox.Show("Log contains no supported data channels!", "Error", MessageBoxButtons.OK);
                                     successLoad = false;
@@ -525,11 +525,11 @@ namespace MapInterface.Classes
 
                                                     if (actualIndex != -1)
                                                     {
-                                                        int ii; 
+                                                        int value; 
 
-                                                        if (int.TryParse(oneLineValues[i], out ii))
+                                                        if (int.TryParse(oneLineValues[i], out value))
                                                         {
-                                                            channelValues[actualIndex] = ii; 
+                                                            channelValues[actualIndex] = value; 
                                                         }
                                                         else
                                                         {
@@ -765,16 +765,16 @@ namespace MapInterface.Classes
 
                     // Tick line values X
                     float rangeX = _parent.SettingsRuntime.ScatterPlot_x_axis_max - _parent.SettingsRuntime.ScatterPlot_x_axis_min;
-                    float step2 = rangeX / (X_AXIS_TICK_VALUES-1);
+                    float stepX = rangeX / (X_AXIS_TICK_VALUES-1);
 
                     for (int i=0; i<X_AXIS_TICK_VALUES; i++)
                     {
-                        int a = (int)Math.Round((double)_parent.SettingsRuntime.ScatterPlot_x_axis_min + step2 * i, 0, MidpointRounding.ToEven);
+                        int tickValue = (int)Math.Round((double)_parent.SettingsRuntime.ScatterPlot_x_axis_min + stepX * i, 0, MidpointRounding.ToEven);
 
                         float x = mw + (int)((i/(float)(X_AXIS_TICK_VALUES-1))*plotWidth);
 
                         // Text
-                        string tickLineText = _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel].GetFormattedValueString(a, true);
+                        string tickLineText = _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel].GetFormattedValueString(tickValue, true);
 
                         StringAlignment oneSA;
 
@@ -803,16 +803,16 @@ namespace MapInterface.Classes
 
                     // Tick line values Y
                     float rangeY = _parent.SettingsRuntime.ScatterPlot_y_axis_max - _parent.SettingsRuntime.ScatterPlot_y_axis_min;
-                    float step3 = rangeY / (Y_AXIS_TICK_VALUES - 1);
+                    float stepY = rangeY / (Y_AXIS_TICK_VALUES - 1);
 
                     for (int i = 0; i < Y_AXIS_TICK_VALUES; i++)
                     {
-                        int a = (int)Math.Round((double)_parent.SettingsRuntime.ScatterPlot_y_axis_min + step3 * i, 0, MidpointRounding.ToEven);
+                        int tickValue = (int)Math.Round((double)_parent.SettingsRuntime.ScatterPlot_y_axis_min + stepY * i, 0, MidpointRounding.ToEven);
 
                         float y = ms - (int)((i / (float)(Y_AXIS_TICK_VALUES - 1)) * plotHeight);
 
                         // Text
-                        string tickLineText = _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel].GetFormattedValueString(a, true);
+                        string tickLineText = _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel].GetFormattedValueString(tickValue, true);
 
                         StringAlignment oneSA;
 
@@ -850,7 +850,7 @@ namespace MapInterface.Classes
 
                     // Tick line values Z
                     float rangeZ = _parent.SettingsRuntime.ScatterPlot_z_axis_max - _parent.SettingsRuntime.ScatterPlot_z_axis_min;
-                    float step4 = rangeZ / (COLOR_SCALE_VALUES - 1);
+                    float stepZ = rangeZ / (COLOR_SCALE_VALUES - 1);
 
                     int colorScaleBottom = locationColorScale.Y + sizeColorScale.Height;
 
@@ -859,9 +859,9 @@ namespace MapInterface.Classes
                     {
                         float z = colorScaleBottom - (int)((i / (float)(COLOR_SCALE_VALUES-1)) * sizeColorScale.Height);
 
-                        int a = (int)Math.Round((double)_parent.SettingsRuntime.ScatterPlot_z_axis_min + step4 * i, 0, MidpointRounding.ToEven);
+                        int tickValue = (int)Math.Round((double)_parent.SettingsRuntime.ScatterPlot_z_axis_min + stepZ * i, 0, MidpointRounding.ToEven);
 
-                        string tickLineText = _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel].GetFormattedValueString(a, true);
+                        string tickLineText = _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel].GetFormattedValueString(tickValue, true);
 
                         _graphEngine.DrawText(tickLineText, Color.White, 6.5f, locationColorScale.X + 13, z, 0f, StringAlignment.Near, StringAlignment.Center, imageG);
                     }
@@ -978,38 +978,38 @@ namespace MapInterface.Classes
 
 
                 // Channels for scatter
-                int ch1 = _parent.SettingsRuntime.ScatterPlot_x_axis_min;
-                int ch2 = _parent.SettingsRuntime.ScatterPlot_x_axis_max;
+                int xMin = _parent.SettingsRuntime.ScatterPlot_x_axis_min;
+                int xMax = _parent.SettingsRuntime.ScatterPlot_x_axis_max;
 
-                int ch3 = _parent.SettingsRuntime.ScatterPlot_y_axis_min;
-                int ch4 = _parent.SettingsRuntime.ScatterPlot_y_axis_max;
+                int yMin = _parent.SettingsRuntime.ScatterPlot_y_axis_min;
+                int yMax = _parent.SettingsRuntime.ScatterPlot_y_axis_max;
 
-                int ch5 = _parent.SettingsRuntime.ScatterPlot_z_axis_min;
-                int ch6 = _parent.SettingsRuntime.ScatterPlot_z_axis_max;
+                int zMin = _parent.SettingsRuntime.ScatterPlot_z_axis_min;
+                int zMax = _parent.SettingsRuntime.ScatterPlot_z_axis_max;
 
 
                 if (_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel == 0)
                 {
-                    ch1 = (int)_parent.DataChannels[0].ConvertRawToReal(ch1);
-                    ch2 = (int)_parent.DataChannels[0].ConvertRawToReal(ch2);
+                    xMin = (int)_parent.DataChannels[0].ConvertRawToReal(xMin);
+                    xMax = (int)_parent.DataChannels[0].ConvertRawToReal(xMax);
                 }
                 if (_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel == 0)
                 {
-                    ch3 = (int)_parent.DataChannels[0].ConvertRawToReal(ch3);
-                    ch4 = (int)_parent.DataChannels[0].ConvertRawToReal(ch4);
+                    yMin = (int)_parent.DataChannels[0].ConvertRawToReal(yMin);
+                    yMax = (int)_parent.DataChannels[0].ConvertRawToReal(yMax);
                 }
                 if (_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel == 0)
                 {
-                    ch5 = (int)_parent.DataChannels[0].ConvertRawToReal(ch5);
-                    ch6 = (int)_parent.DataChannels[0].ConvertRawToReal(ch6);
+                    zMin = (int)_parent.DataChannels[0].ConvertRawToReal(zMin);
+                    zMax = (int)_parent.DataChannels[0].ConvertRawToReal(zMax);
                 }
 
 
                 int xRange = 0;
                 int yRange = 0;
 
-                xRange = ch2 - ch1;
-                yRange = ch4 - ch3;
+                xRange = xMax - xMin;
+                yRange = yMax - yMin;
 
 
 
@@ -1048,22 +1048,22 @@ namespace MapInterface.Classes
                         
                         
                         // Check limits
-                        if (x >= ch1 && x <= ch2 && y >= ch3 && y <= ch4)
+                        if (x >= xMin && x <= xMax && y >= yMin && y <= yMax)
                         {
                             // Z channel fix
-                            if (z < ch5)
+                            if (z < zMin)
                             {
-                                z = ch5;
+                                z = zMin;
                             }
-                            if (z > ch6)
+                            if (z > zMax)
                             {
-                                z = ch6;
+                                z = zMax;
                             }
 
 
                             // Map the points
-                            float xx = (x - ch1) / (float)xRange * plotWidth;
-                            float yy = plotHeight - (y - ch3) / (float)yRange * plotHeight;
+                            float xx = (x - xMin) / (float)xRange * plotWidth;
+                            float yy = plotHeight - (y - yMin) / (float)yRange * plotHeight;
 
                             
 
@@ -1093,7 +1093,7 @@ namespace MapInterface.Classes
 
                             
                             // Map color from Z channel value
-                            Color pointColor = Mapper.MapScatterColor(z, ch5, ch6);
+                            Color pointColor = Mapper.MapScatterColor(z, zMin, zMax);
 
                             // Draw
                             _graphEngine.DrawDot(pointColor, xx, yy, sizeDot, imageG);
@@ -1129,18 +1129,18 @@ namespace MapInterface.Classes
 
 
 
-                int one = line.GetChannelDataValue(_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel);
-                int two = line.GetChannelDataValue(_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel);
-                int three = line.GetChannelDataValue(_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel);
+                int xValue = line.GetChannelDataValue(_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel);
+                int yValue = line.GetChannelDataValue(_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel);
+                int zValue = line.GetChannelDataValue(_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel);
 
                 string text1 = string.Format("{0} [{1}]",
-                                             _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel].GetFormattedValueString(one, false),
+                                             _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel].GetFormattedValueString(xValue, false),
                                              _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_x_axis_dataChannel].GetUnit());
                 string text2 = string.Format("{0} [{1}]",
-                                             _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel].GetFormattedValueString(two, false),
+                                             _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel].GetFormattedValueString(yValue, false),
                                              _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_y_axis_dataChannel].GetUnit());
                 string text3 = string.Format("{0} [{1}]",
-                                             _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel].GetFormattedValueString(three, false),
+                                             _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel].GetFormattedValueString(zValue, false),
                                              _parent.DataChannels[_parent.SettingsRuntime.ScatterPlot_z_axis_dataChannel].GetUnit());
 
                 StringAlignment textAlignHor = StringAlignment.Near;
@@ -1373,7 +1373,7 @@ namespace MapInterface.Classes
                 {
                     if (_playback == false)
                     {
-                        _indexCenter = (int)Math.Round(_searcBarLocation * (_logLines.Count - 1), 0, MidpointRounding.ToEven);
+                        _indexCenter = (int)Math.Round(_searchBarLocation * (_logLines.Count - 1), 0, MidpointRounding.ToEven);
                     }
 
 
@@ -1463,26 +1463,26 @@ namespace MapInterface.Classes
             {
 
 
-                int max = 0;
+                int range = 0;
 
                 if (_parent.SettingsRuntime.Log_filterLines == false || _active == true)
                 {
-                    max = _channelMaxValuesRaw.ElementAt(i) - _channelMinValuesRaw.ElementAt(i);
+                    range = _channelMaxValuesRaw.ElementAt(i) - _channelMinValuesRaw.ElementAt(i);
                 }
                 else
                 {
-                    max = _channelMaxValuesRawSmooth.ElementAt(i) - _channelMinValuesRawSmooth.ElementAt(i);
+                    range = _channelMaxValuesRawSmooth.ElementAt(i) - _channelMinValuesRawSmooth.ElementAt(i);
                 }
 
 
-                if (max < 5)
+                if (range < 5)
                 {
-                    max = 5;
+                    range = 5;
                 }
 
                 
                 // 5 = smallest amplitude allowed
-                factors.Add( ((float)(availableHeight - 1)) / max );  // max - min = range
+                factors.Add( ((float)(availableHeight - 1)) / range );  // max - min = range
             }
 
 
@@ -1873,19 +1873,19 @@ namespace MapInterface.Classes
                     x = _TEXT_MARGIN;
                     yy = _TEXT_MARGIN + offset * _TEXT_LINE_SPACING;
 
-                    int min = 0;
+                    int max = 0;
                     
                     if (_parent.SettingsRuntime.Log_filterLines == false || _active == true)
                     {
-                        min = _channelMaxValuesRaw.ElementAt(i);
+                        max = _channelMaxValuesRaw.ElementAt(i);
                     }
                     else
                     {
-                        min = _channelMaxValuesRawSmooth.ElementAt(i);
+                        max = _channelMaxValuesRawSmooth.ElementAt(i);
                     }
 
 
-                    t = string.Format("Max = {0} [{1}]", _parent.DataChannels[i].GetFormattedValueString(min, false), _parent.DataChannels[i].GetUnit());
+                    t = string.Format("Max = {0} [{1}]", _parent.DataChannels[i].GetFormattedValueString(max, false), _parent.DataChannels[i].GetUnit());
 
 
                     c = Settings.Default_Logging_DataChannelColors[i];
@@ -1992,7 +1992,7 @@ namespace MapInterface.Classes
 
             _indexCenter = index;
 
-            _searcBarLocation = _indexCenter / (double)(_logLines.Count-1);
+            _searchBarLocation = _indexCenter / (double)(_logLines.Count-1);
         }
 
         public void SetIndexEnd()
@@ -2034,7 +2034,7 @@ namespace MapInterface.Classes
 
 
             // Set searchbar location
-            _searcBarLocation = _indexCenter / (double)(_logLines.Count - 1);
+            _searchBarLocation = _indexCenter / (double)(_logLines.Count - 1);
 
             if (oldIndex != _indexCenter)
             {
@@ -2084,9 +2084,9 @@ namespace MapInterface.Classes
                 _oldMouseLocationOnSearchBar = mouseLocation;
 
 
-                _searcBarLocation = searchBarLocation;
+                _searchBarLocation = searchBarLocation;
 
-                _indexCenter = (int)Math.Round(_searcBarLocation * (_logLines.Count - 1), 0, MidpointRounding.ToEven);
+                _indexCenter = (int)Math.Round(_searchBarLocation * (_logLines.Count - 1), 0, MidpointRounding.ToEven);
 
 
                 if (_indexCenter != oldIndex)
@@ -2107,7 +2107,7 @@ namespace MapInterface.Classes
         public void RenderSearchBar(Panel canvas, Graphics g)
         {
             // New width
-            float searchBarWidthPixelNew = (float)(_SEARCH_BAR_MARGIN + (canvas.Width - 2 * _SEARCH_BAR_MARGIN) * _searcBarLocation);
+            float searchBarWidthPixelNew = (float)(_SEARCH_BAR_MARGIN + (canvas.Width - 2 * _SEARCH_BAR_MARGIN) * _searchBarLocation);
 
 
             using (Brush b = new SolidBrush(_searchBarColor))
@@ -2192,7 +2192,7 @@ namespace MapInterface.Classes
             }
 
 
-            _searcBarLocation = _indexCenter / (double)(_logLines.Count - 1);
+            _searchBarLocation = _indexCenter / (double)(_logLines.Count - 1);
 
 
             return true;
@@ -2225,7 +2225,7 @@ namespace MapInterface.Classes
 
         private void SmoothLog()
         {
-            bool[] yesno = new bool[] { false, true, true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false };
+            bool[] smoothedChannels = new bool[] { false, true, true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false };
 
             _logLinesSmooth = new List<LogLine>();
 
@@ -2268,7 +2268,7 @@ namespace MapInterface.Classes
 
                     for (int iii=0; iii<22; iii++)
                     {
-                        if (yesno[iii] == true)
+                        if (smoothedChannels[iii] == true)
                         {
                             values[iii] += temp[iii];
                         }
@@ -2289,7 +2289,7 @@ namespace MapInterface.Classes
 
                     for (int iii = 0; iii < 22; iii++)
                     {
-                        if (yesno[iii] == true)
+                        if (smoothedChannels[iii] == true)
                         {
                             values[iii] += temp[iii];
                         }
@@ -2304,7 +2304,7 @@ namespace MapInterface.Classes
                 for (int ii = 0; ii < 22; ii++)
                 {
                     // Dont't touch time
-                    if (yesno[ii] == true)
+                    if (smoothedChannels[ii] == true)
                     {
                         values[ii] = (int)Math.Round((float)values[ii] / (float)count, 0, MidpointRounding.ToEven);
                     }

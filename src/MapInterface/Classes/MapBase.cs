@@ -186,9 +186,9 @@ namespace MapInterface.Classes
                         {
                             if (scaleRow == 0)
                             {
-                                for (int newMapRow = 0; newMapRow < _mapSizeX; newMapRow++)
+                                for (int newMapCol = 0; newMapCol < _mapSizeX; newMapCol++)
                                 {
-                                    newMap[newValRow, newMapRow] = _map[0, newMapRow];
+                                    newMap[newValRow, newMapCol] = _map[0, newMapCol];
                                 }
                             }
                             else
@@ -205,9 +205,9 @@ namespace MapInterface.Classes
                     }
                     if (!newValIsDone)
                     {
-                        for (int newMapRow = 0; newMapRow < _mapSizeX; newMapRow++)
+                        for (int newMapCol = 0; newMapCol < _mapSizeX; newMapCol++)
                         {
-                            newMap[newValRow, newMapRow] = (_map[_mapSizeY - 1, newMapRow]);
+                            newMap[newValRow, newMapCol] = (_map[_mapSizeY - 1, newMapCol]);
                         }
                     }
                 }
@@ -460,10 +460,10 @@ namespace MapInterface.Classes
         public void Interpolate(int colMin, int rowMin, int colMax, int rowMax)
         {
             //get tables for interpolation
-            int fp = _map[rowMin, colMin];
-            int sp = _map[rowMin, colMax];
-            int tp = _map[rowMax, colMin];
-            int fop = _map[rowMax, colMax];
+            int topLeft = _map[rowMin, colMin];
+            int topRight = _map[rowMin, colMax];
+            int bottomLeft = _map[rowMax, colMin];
+            int bottomRight = _map[rowMax, colMax];
 
             for (int col = colMin; col <= colMax;col ++)
             {
@@ -472,8 +472,8 @@ namespace MapInterface.Classes
                     int yMin = _scaleY[rowMin];
                     int yMax = _scaleY[rowMax];
                     int yVal = _scaleY[row];
-                    int v1 = (int) Mapper.MapInt(yVal, yMin, yMax, fp, tp);
-                    int v2 = (int) Mapper.MapInt(yVal, yMin, yMax, sp, fop);
+                    int v1 = (int) Mapper.MapInt(yVal, yMin, yMax, topLeft, bottomLeft);
+                    int v2 = (int) Mapper.MapInt(yVal, yMin, yMax, topRight, bottomRight);
                     int xMin = _scaleX[colMin];
                     int xMax = _scaleX[colMax];
                     int xVal = _scaleX[col];

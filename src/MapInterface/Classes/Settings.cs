@@ -274,23 +274,23 @@ namespace MapInterface.Classes
         /// <summary>
         /// Parse string setting for row number
         /// </summary>
-        public int ParseMapRowNumber(string rowStringValue, int minAllowedRowNumer, int maxAllowedRowNumber)
+        public int ParseMapRowNumber(string rowStringValue, int minAllowedRowNumber, int maxAllowedRowNumber)
         {
-            int fieldNameToInt = 0;
-            if (!int.TryParse(rowStringValue, out fieldNameToInt))
+            int rowNumber = 0;
+            if (!int.TryParse(rowStringValue, out rowNumber))
             {
-                return minAllowedRowNumer;
+                return minAllowedRowNumber;
             }
-            fieldNameToInt--;
-            if (fieldNameToInt < minAllowedRowNumer)
+            rowNumber--;
+            if (rowNumber < minAllowedRowNumber)
             {
-                fieldNameToInt = minAllowedRowNumer;
+                rowNumber = minAllowedRowNumber;
             }
-            if (fieldNameToInt > maxAllowedRowNumber)
+            if (rowNumber > maxAllowedRowNumber)
             {
-                fieldNameToInt = maxAllowedRowNumber;
+                rowNumber = maxAllowedRowNumber;
             }
-            return fieldNameToInt;
+            return rowNumber;
         }
 
         /// <summary>
@@ -671,11 +671,11 @@ namespace MapInterface.Classes
             int parsedVal = 0;
             for (int i = 0; i < NUM_DATA_VISUAL_SLOTS; i++)
             {
-                var loggingChannel = elements.SingleOrDefault(x => x.FirstAttribute.Value == (i + 1).ToString());
+                var slotElement = elements.SingleOrDefault(x => x.FirstAttribute.Value == (i + 1).ToString());
                 bool goodValue;
-                if (loggingChannel != null)
+                if (slotElement != null)
                 {
-                    if (int.TryParse(loggingChannel.Value, out parsedVal))
+                    if (int.TryParse(slotElement.Value, out parsedVal))
                     {
                         if (parsedVal >= 0 && parsedVal < NUM_DATA_CHANNELS)
                         {

@@ -52,7 +52,7 @@ namespace MapInterface.Classes
 
         public void CalculateStartupHoldMapCoordinates(DataGridView grid)
         {
-            CalculateCrankPulseMapMapCoordinates(grid);
+            CalculateCrankPulseMapCoordinates(grid);
         }
 
         public Point GetStartupHoldMapPoint(int temperature)
@@ -96,7 +96,7 @@ namespace MapInterface.Classes
 
         public void CalculateStartupDecayMapCoordinates(DataGridView grid)
         {
-            _decayTimes.CalculateCrankPulseMapMapCoordinates(grid);
+            _decayTimes.CalculateCrankPulseMapCoordinates(grid);
         }
 
         public Point GetStartupDecayMapPoint(int temperature)

@@ -209,7 +209,7 @@ namespace MapInterface.Classes
                     var _id_compMap = _id_maps.Element("compMap");
                     var _id_compMapEthanol = _id_maps.Element("compMapEthanol");
                     var _id_startupMap = _id_maps.Element("startupMap");
-                    var _id_startupHoldTimesmap = _id_maps.Element("startupHoldTimesMap");
+                    var _id_startupHoldTimesMap = _id_maps.Element("startupHoldTimesMap");
                     var _id_startupDecayTimesMap = _id_maps.Element("startupDecayTimesMap");
                     var _id_crankMap = _id_maps.Element("crankMap");
                     var _id_crankHoldMap = _id_maps.Element("crankHoldMap");
@@ -217,7 +217,7 @@ namespace MapInterface.Classes
                     var _id_crankHoldPulseMap = _id_maps.Element("crankHoldPulseMap");
 
                     if (_id_fuelMapPro == null || _id_fuelMapPlus == null || _id_compMap == null || _id_compMapEthanol == null ||
-                        _id_startupMap == null || _id_startupHoldTimesmap == null || _id_startupDecayTimesMap == null || _id_crankMap == null || _id_crankHoldMap == null ||
+                        _id_startupMap == null || _id_startupHoldTimesMap == null || _id_startupDecayTimesMap == null || _id_crankMap == null || _id_crankHoldMap == null ||
                         _id_crankPulseMap == null || _id_crankHoldPulseMap == null) return OpenResult.Failed;
 
                     var _list_rows_fuelMapPro = _id_fuelMapPro.Elements("row").ToList();
@@ -225,8 +225,8 @@ namespace MapInterface.Classes
                     var _list_rows_compMap = _id_compMap.Elements("row").ToList();
                     var _list_rows_compMapEthanol = _id_compMapEthanol.Elements("row").ToList();
                     var _list_rows_startupMap = _id_startupMap.Elements("row").ToList();
-                    var _list_rows_crankMapPulse = _id_crankMap.Elements("row").ToList();
-                    var _list_rows_crankHoldMapPulse = _id_crankHoldMap.Elements("row").ToList();
+                    var _list_rows_crankMap = _id_crankMap.Elements("row").ToList();
+                    var _list_rows_crankHoldMap = _id_crankHoldMap.Elements("row").ToList();
 
                     //Scales
                     var _id_scales = _tune.Element("scales");
@@ -293,11 +293,11 @@ namespace MapInterface.Classes
                     var _id_faceCenter_colors = _id_gauges_colors.Element("faceCenter");
                     var _id_scale_colors = _id_gauges_colors.Element("scale");
 
-                    var IdNumbers_Colors = _id_colors.Element("numbers");
-                    if (IdNumbers_Colors == null) return OpenResult.Failed;
+                    var _id_numberColors = _id_colors.Element("numbers");
+                    if (_id_numberColors == null) return OpenResult.Failed;
 
-                    var _id_text_colors = IdNumbers_Colors.Element("text");
-                    var _id_background_colors = IdNumbers_Colors.Element("background");
+                    var _id_text_colors = _id_numberColors.Element("text");
+                    var _id_background_colors = _id_numberColors.Element("background");
 
                     var _id_indicatorLight_colors = _id_colors.Element("indicatorLights");
                     if (_id_indicatorLight_colors == null) return OpenResult.Failed;
@@ -330,7 +330,7 @@ namespace MapInterface.Classes
                     var _list_dataVisualSlots = _id_visualSlots.Elements("slot").ToList();
 
                     //Data parsing
-                    char[] _trim = { ',' };
+                    char[] _separators = { ',' };
 
                     if (_id_fuelMap == null || _id_compInput == null) return OpenResult.Failed; //1.06 has new elements
                     newSettings.FuelMap_analogInput_id = newSettings.ParseAnalogInput(_id_fuelMap.Value, Settings.Default_FuelMap_analogInput_id, _parent.AnalogInputs);
@@ -352,7 +352,7 @@ namespace MapInterface.Classes
 
                     foreach (XElement row in _list_rows_fuelMapPro)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newFmPro.GetMapSizeX(), newFmPro.GetMapMinAllowedValue(), newFmPro.GetMapMaxAllowedValue());
                         Int32 rowInt = newSettings.ParseMapRowNumber(row.FirstAttribute.Value, 0, newFmPro.GetMapSizeY() - 1);
 
@@ -368,7 +368,7 @@ namespace MapInterface.Classes
 
                     foreach (XElement row in _list_rows_fuelMapPlus)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newFmPlus.GetMapSizeX(), newFmPlus.GetMapMinAllowedValue(), newFmPlus.GetMapMaxAllowedValue());
                         Int32 rowInt = newSettings.ParseMapRowNumber(row.FirstAttribute.Value, 0, newFmPlus.GetMapSizeY() - 1);
 
@@ -380,17 +380,17 @@ namespace MapInterface.Classes
 
                     //Scales handling
                     if (_id_rpmMapPro == null) return OpenResult.Failed;
-                    var _valueStrings = _id_rpmMapPro.Value.Split(_trim).ToList<string>();
+                    var _valueStrings = _id_rpmMapPro.Value.Split(_separators).ToList<string>();
                     var _valueList = newSettings.ParseScaleValues(_valueStrings, newFmPro.GetMapSizeX(), newFmPro.GetScaleXMinAllowedValue(), newFmPro.GetScaleXMaxAllowedValue(), false);
                     newFmPro.SetScaleX(_valueList.ToArray(), false);
 
                     if (_id_rpmMapPlus == null) return OpenResult.Failed;
-                    _valueStrings = _id_rpmMapPlus.Value.Split(_trim).ToList<string>();
+                    _valueStrings = _id_rpmMapPlus.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseScaleValues(_valueStrings, newFmPlus.GetMapSizeX(), newFmPlus.GetScaleXMinAllowedValue(), newFmPlus.GetScaleXMaxAllowedValue(), false);
                     newFmPlus.SetScaleX(_valueList.ToArray(), false);
 
                     if (_id_loadMap == null) return OpenResult.Failed;
-                    _valueStrings = _id_loadMap.Value.Split(_trim).ToList<string>();
+                    _valueStrings = _id_loadMap.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseScaleValues(_valueStrings, newFmPro.GetMapSizeY(), newFmPro.GetScaleYMinAllowedValue(), newFmPro.GetScaleYMaxAllowedValue(), true);
                     newFmPro.SetScaleY(_valueList.ToArray(), false);
 
@@ -400,7 +400,7 @@ namespace MapInterface.Classes
 
                     foreach (XElement row in _list_rows_compMap)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newCm.Size(), newCm.GetMapMinAllowedValue(), newCm.GetMapMaxAllowedValue());
 
                         for (int i = 0; i < newCm.Size(); i++)
@@ -410,7 +410,7 @@ namespace MapInterface.Classes
                     }
 
                     if (_id_values_compMap == null) return OpenResult.Failed;
-                    _valueStrings = _id_values_compMap.Value.Split(_trim).ToList<string>();
+                    _valueStrings = _id_values_compMap.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseScaleValues(_valueStrings, newCm.Size(), newCm.GetScaleMinAllowedValue(), newCm.GetScaleMaxAllowedValue(), false);
                     newCm.SetScale(_valueList.ToArray(), false);
 
@@ -420,7 +420,7 @@ namespace MapInterface.Classes
 
                     foreach (XElement row in _list_rows_compMapEthanol)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newCmE.Size(), newCmE.GetMapMinAllowedValue(), newCmE.GetMapMaxAllowedValue());
 
                         for (int i = 0; i < newCmE.Size(); i++)
@@ -430,7 +430,7 @@ namespace MapInterface.Classes
                     }
 
                     if (_id_values_compMapEthanol == null) return OpenResult.Failed;
-                    _valueStrings = _id_values_compMapEthanol.Value.Split(_trim).ToList<string>();
+                    _valueStrings = _id_values_compMapEthanol.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseScaleValues(_valueStrings, newCmE.Size(), newCmE.GetScaleMinAllowedValue(), newCmE.GetScaleMaxAllowedValue(), false);
                     newCmE.SetScale(_valueList.ToArray(), false);
 
@@ -440,7 +440,7 @@ namespace MapInterface.Classes
 
                     foreach (XElement row in _list_rows_startupMap)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newStMap.GetMapSizeX(), newStMap.GetMapMinAllowedValue(), newStMap.GetMapMaxAllowedValue());
 
                         Int32 rowInt = newSettings.ParseMapRowNumber(row.FirstAttribute.Value, 0, newStMap.GetMapSizeY() - 1);
@@ -452,9 +452,9 @@ namespace MapInterface.Classes
                     }
 
                     //Start hold times
-                    if (_id_startupHoldTimesmap == null) return OpenResult.Failed;
+                    if (_id_startupHoldTimesMap == null) return OpenResult.Failed;
 
-                    var _str = _id_startupHoldTimesmap.Value.Split(_trim).ToList<string>();
+                    var _str = _id_startupHoldTimesMap.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseMapRowValues(_str, newStMap.GetMapSizeY(), newStMap.GetStartupHoldMapMinAllowedValue(), newStMap.GetStartupHoldMapMaxAllowedValue());
 
                     for (int i = 0; i < newStMap.GetMapSizeY(); i++)
@@ -465,7 +465,7 @@ namespace MapInterface.Classes
                     //Start decay times
                     if (_id_startupDecayTimesMap == null) return OpenResult.Failed;
 
-                    _str = _id_startupDecayTimesMap.Value.Split(_trim).ToList<string>();
+                    _str = _id_startupDecayTimesMap.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseMapRowValues(_str, newStMap.GetMapSizeY(), newStMap.GetStartupDecayMapMinAllowedValue(), newStMap.GetStartupDecayMapMaxAllowedValue());
 
                     for (int i = 0; i < newStMap.GetMapSizeY(); i++)
@@ -474,12 +474,12 @@ namespace MapInterface.Classes
                     }
 
                     //Cranking map
-                    if (_list_rows_crankMapPulse == null) return OpenResult.Failed;
-                    if (_list_rows_crankMapPulse.Count() != 10) return OpenResult.Failed;
+                    if (_list_rows_crankMap == null) return OpenResult.Failed;
+                    if (_list_rows_crankMap.Count() != 10) return OpenResult.Failed;
 
-                    foreach (XElement row in _list_rows_crankMapPulse)
+                    foreach (XElement row in _list_rows_crankMap)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newCranking.GetMapSizeX(), newCranking.GetMapMinAllowedValue(), newCranking.GetMapMaxAllowedValue());
 
                         Int32 rowInt = newSettings.ParseMapRowNumber(row.FirstAttribute.Value, 0, newCranking.GetMapSizeY() - 1);
@@ -491,12 +491,12 @@ namespace MapInterface.Classes
                     }
 
                     //Cranking hold map
-                    if (_list_rows_crankHoldMapPulse == null) return OpenResult.Failed;
-                    if (_list_rows_crankHoldMapPulse.Count() != 10) return OpenResult.Failed;
+                    if (_list_rows_crankHoldMap == null) return OpenResult.Failed;
+                    if (_list_rows_crankHoldMap.Count() != 10) return OpenResult.Failed;
 
-                    foreach (XElement row in _list_rows_crankHoldMapPulse)
+                    foreach (XElement row in _list_rows_crankHoldMap)
                     {
-                        var str = row.Value.Split(_trim).ToList<string>();
+                        var str = row.Value.Split(_separators).ToList<string>();
                         var valueList = newSettings.ParseMapRowValues(str, newCrankHold.GetMapSizeX(), newCrankHold.GetMapMinAllowedValue(), newCrankHold.GetMapMaxAllowedValue());
 
                         Int32 rowInt = newSettings.ParseMapRowNumber(row.FirstAttribute.Value, 0, newCrankHold.GetMapSizeY() - 1);
@@ -510,7 +510,7 @@ namespace MapInterface.Classes
                     //Crank pulses
                     if (_id_crankPulseMap == null) return OpenResult.Failed;
 
-                    _str = _id_crankPulseMap.Value.Split(_trim).ToList<string>();
+                    _str = _id_crankPulseMap.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseMapRowValues(_str, newCranking.GetMapSizeY(), newCranking.GetCrankPulseMapMinAllowedValue(), newCranking.GetCrankPulseMapMaxAllowedValue());
 
                     for (int i = 0; i < newCranking.GetMapSizeY(); i++)
@@ -521,7 +521,7 @@ namespace MapInterface.Classes
                     //Crank hold pulses
                     if (_id_crankHoldPulseMap == null) return OpenResult.Failed;
 
-                    _str = _id_crankHoldPulseMap.Value.Split(_trim).ToList<string>();
+                    _str = _id_crankHoldPulseMap.Value.Split(_separators).ToList<string>();
                     _valueList = newSettings.ParseMapRowValues(_str, newCrankHold.GetMapSizeY(), newCrankHold.GetCrankPulseMapMinAllowedValue(), newCrankHold.GetCrankPulseMapMaxAllowedValue());
 
                     for (int i = 0; i < newCrankHold.GetMapSizeY(); i++)
@@ -537,55 +537,55 @@ namespace MapInterface.Classes
                     //Gui Settings
                     //Color settings
                     if (_id_color_map_low_colors == null) return OpenResult.Failed;
-                    _str = _id_color_map_low_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_color_map_low_colors.Value.Split(_separators).ToList<string>();
                     newSettings.FuelMap_color_low = newSettings.ParseColorSetting(_str, Settings.Default_Color_low_def);
 
                     if (_id_color_map_mid_colors == null) return OpenResult.Failed;
-                    _str = _id_color_map_mid_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_color_map_mid_colors.Value.Split(_separators).ToList<string>();
                     newSettings.FuelMap_color_mid = newSettings.ParseColorSetting(_str, Settings.Default_Color_mid_def);
 
                     if (_id_color_map_high_colors == null) return OpenResult.Failed;
-                    _str = _id_color_map_high_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_color_map_high_colors.Value.Split(_separators).ToList<string>();
                     newSettings.FuelMap_color_high = newSettings.ParseColorSetting(_str, Settings.Default_Color_high_def);
 
                     if (_id_numbers_colors == null) return OpenResult.Failed;
-                    _str = _id_numbers_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_numbers_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Gauge_color_numbers = newSettings.ParseColorSetting(_str, Settings.Default_Color_gauge_numbers);
 
                     if (_id_units_colors == null) return OpenResult.Failed;
-                    _str = _id_units_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_units_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Gauge_color_unit = newSettings.ParseColorSetting(_str, Settings.Default_Color_gauge_unit);
 
                     if (_id_needle_colors == null) return OpenResult.Failed;
-                    _str = _id_needle_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_needle_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Gauge_color_needle = newSettings.ParseColorSetting(_str, Settings.Default_Color_gauge_needle);
 
                     if (_id_faceEdge_colors == null) return OpenResult.Failed;
-                    _str = _id_faceEdge_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_faceEdge_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Gauge_color_face_edge = newSettings.ParseColorSetting(_str, Settings.Default_Color_gauge_face_edge);
 
                     if (_id_faceCenter_colors == null) return OpenResult.Failed;
-                    _str = _id_faceCenter_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_faceCenter_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Gauge_color_face_center = newSettings.ParseColorSetting(_str, Settings.Default_Color_gauge_face_center);
 
                     if (_id_scale_colors == null) return OpenResult.Failed;
-                    _str = _id_scale_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_scale_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Gauge_color_scale = newSettings.ParseColorSetting(_str, Settings.Default_Color_gauge_scale);
 
                     if (_id_text_colors == null) return OpenResult.Failed;
-                    _str = _id_text_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_text_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Text_color_foreground = newSettings.ParseColorSetting(_str, Settings.Default_Color_text_foreground);
 
                     if (_id_background_colors == null) return OpenResult.Failed;
-                    _str = _id_background_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_background_colors.Value.Split(_separators).ToList<string>();
                     newSettings.Text_color_background = newSettings.ParseColorSetting(_str, Settings.Default_Color_text_background);
 
                     if (_id_active_colors == null) return OpenResult.Failed;
-                    _str = _id_active_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_active_colors.Value.Split(_separators).ToList<string>();
                     newSettings.IndicatorLight_color_active = newSettings.ParseColorSetting(_str, Settings.Default_Color_indicatorLight_active);
 
                     if (_id_inactive_colors == null) return OpenResult.Failed;
-                    _str = _id_inactive_colors.Value.Split(_trim).ToList<string>();
+                    _str = _id_inactive_colors.Value.Split(_separators).ToList<string>();
                     newSettings.IndicatorLight_color_inactive = newSettings.ParseColorSetting(_str, Settings.Default_Color_indicatorLight_inactive);
 
                     //Map3D settings
@@ -1090,9 +1090,9 @@ namespace MapInterface.Classes
             _id_fuelMap.SetValue(_parent.Settings.FuelMap_analogInput_id.ToString());
             _id_analogInputs.Add(_id_fuelMap);
 
-            XElement _id_compMap2 = new XElement("compMap");
-            _id_compMap2.SetValue(_parent.Settings.CompMap_analogInput_id.ToString());
-            _id_analogInputs.Add(_id_compMap2);
+            XElement _id_compInput = new XElement("compMap");
+            _id_compInput.SetValue(_parent.Settings.CompMap_analogInput_id.ToString());
+            _id_analogInputs.Add(_id_compInput);
 
             XElement _id_advanced = new XElement("advanced");
             _tune.Add(_id_advanced);

@@ -2,7 +2,7 @@ using System;
 
 namespace MapInterface.Classes
 {
-    public class PairingRetunInfo
+    public class PairingReturnInfo
 	{
 		public bool Success { get; set; }
 		public String Message { get; set; }
