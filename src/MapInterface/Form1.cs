@@ -122,18 +122,18 @@ namespace MapInterface
 
             Classes.SensorFileHandler sfh = new Classes.SensorFileHandler(null);
             Sensors = sfh.LoadSensors();
-            AnalogInputs = new Classes.AnalogInput[2];
+            AnalogInputs = new Classes.AnalogInput[Classes.Settings.NUM_ANALOG_INPUTS];
             AnalogInputs[0] = new Classes.AnalogInput(1, 0, null);
             AnalogInputs[1] = new Classes.AnalogInput(2, 0, null);
 
             Classes.RpmConverter rpmConv = new Classes.RpmConverter(this, "0");
 
             _engine3D = new Classes.Engine3D(this, pictureBox_3d);
-            FuelMapPro = new Classes.FuelMap(this, 11, 11, 0, 255, 0, 255, 0, 255, rpmConv);
-            FuelMapPlus = new Classes.FuelMap(this, 1, 11, 0, 255, 0, 255, 0, 255, rpmConv);
+            FuelMapPro = new Classes.FuelMap(this, Classes.Settings.SIZE_MAP_LOAD, Classes.Settings.SIZE_MAP_RPM, 0, 255, 0, 255, 0, 255, rpmConv);
+            FuelMapPlus = new Classes.FuelMap(this, 1, Classes.Settings.SIZE_MAP_RPM, 0, 255, 0, 255, 0, 255, rpmConv);
             FuelMap = FuelMapPro;
-            CompMap = new Classes.CompMap(this, 11, 0, 255, 0, 255, false);
-            CompMapEthanol = new Classes.CompMap(this, 11, 0, 100, 0, 255, true);
+            CompMap = new Classes.CompMap(this, Classes.Settings.SIZE_COMP_SCALE, 0, 255, 0, 255, false);
+            CompMapEthanol = new Classes.CompMap(this, Classes.Settings.SIZE_COMP_ETHANOL_SCALE, 0, 100, 0, 255, true);
             StartupMap = new Classes.StartupMap(this, 0, 255, 0, 60, 0, 200, Classes.Settings._HOLD_TIMES, Classes.Settings._DECAY_TIMES);
             CrankMap = new Classes.CrankMap(this, 0, 255, 0, 50, Classes.Settings._CRANK_PULSES);
             CrankHoldMap = new Classes.CrankMap(this, 0, 255, 0, 100, Classes.Settings._CRANK_HOLD_PULSES);
@@ -165,29 +165,29 @@ namespace MapInterface
             Classes.Gauge dataGauge_compMap1 = new Classes.Gauge(0, 255, 32.0, 1.0, 1.0, "0", 0, false, null);
             Classes.Gauge dataGauge_compMap2 = new Classes.Gauge(0, 255, 32.0, 1.0, 1.0, "0", 0, false, null);
             Classes.Gauge dataGauge_startupAddition = new Classes.Gauge(0, 255, 32.0, 1.0, 1.0, "0", 0, false, null);
-            DataChannels = new Classes.DataChannel[22];
-            DataChannels[0] = new Classes.DataChannel(0, "RPM", true, "RPM", "RPM", "0", 0, dataGauge_RPM, new int[4] { 50, 100, 150, 200 }, null, rpmConv, this);
-            DataChannels[1] = new Classes.DataChannel(1, "AIN1", true, "Analog in 1", "RAW", "0", 0, dataGauge_analogIn1, new int[2] { 100, 200 }, AnalogInputs[0]);
-            DataChannels[2] = new Classes.DataChannel(2, "AIN2", true, "Analog in 2", "RAW", "0", 0, dataGauge_analogIn2, new int[2] { 100, 200 }, AnalogInputs[1]);
-            DataChannels[3] = new Classes.DataChannel(3, "DC", true, "Injector duty cycle", "%", "0", 0, dataGauge_dutyCycle, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[4] = new Classes.DataChannel(4, "ECONT", true, "Fuel ethanol content", "Vol-%", "0", 0, dataGauge_ethanolContent, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[5] = new Classes.DataChannel(5, "FTEMP", true, "Fuel temperature", "°C", "+#;-#;0", -40, gaugeFtemp, new int[4] { 50, 100, 150, 200 }, null, null, this, null, temperatureConverter);
-            DataChannels[6] = new Classes.DataChannel(6, "ETEMP", true, "Engine temperature", "°C", "+#;-#;0", -40, gaugeTemp, new int[4] { 50, 100, 150, 200 }, null, null, this, null, temperatureConverter);
-            DataChannels[7] = new Classes.DataChannel(7, "FMAP", true, "Fuel map", "Corr %", "0", 0, dataGauge_fuelMap, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[8] = new Classes.DataChannel(8, "CMAP1", true, "Analog in map", "Corr %", "0", 0, dataGauge_compMap1, new int[2] { 100, 200 }, null);
-            DataChannels[9] = new Classes.DataChannel(9, "CMAP2", true, "Ethanol content comp.", "Corr %", "0", 0, dataGauge_compMap2, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[10] = new Classes.DataChannel(10, "SADDI", true, "Startup correction", "Corr %", "0", 0, dataGauge_startupAddition, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[11] = new Classes.DataChannel(11, "INJA", false, "Injector activity", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[12] = new Classes.DataChannel(12, "AFAULT", false, "Active faults", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[13] = new Classes.DataChannel(13, "SFAULT", false, "Stored faults", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[14] = new Classes.DataChannel(14, "ADATA", false, "Additional data", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[15] = new Classes.DataChannel(15, "SPHASE", false, "Startup phase", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[16] = new Classes.DataChannel(16, "SHOLD", false, "Startup hold time", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[17] = new Classes.DataChannel(17, "SDECAY", false, "Startup decay time", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[18] = new Classes.DataChannel(18, "STEMP", false, "Startup temperature", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null, null, this, null, temperatureConverter);
-            DataChannels[19] = new Classes.DataChannel(19, "SECONT", false, "Startup ethanol content", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[20] = new Classes.DataChannel(20, "CRANKP", false, "Startup crank pulses", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
-            DataChannels[21] = new Classes.DataChannel(21, "HOLDP", false, "Startup hold pulses", "RAW", "0", 0, null, new int[4] { 50, 100, 150, 200 }, null);
+            DataChannels = new Classes.DataChannel[Classes.Settings.NUM_DATA_CHANNELS];
+            DataChannels[0] = new Classes.DataChannel(0, "RPM", true, "RPM", "RPM", "0", 0, dataGauge_RPM, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null, rpmConv, this);
+            DataChannels[1] = new Classes.DataChannel(1, "AIN1", true, "Analog in 1", "RAW", "0", 0, dataGauge_analogIn1, new int[2] { alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, AnalogInputs[0]);
+            DataChannels[2] = new Classes.DataChannel(2, "AIN2", true, "Analog in 2", "RAW", "0", 0, dataGauge_analogIn2, new int[2] { alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, AnalogInputs[1]);
+            DataChannels[3] = new Classes.DataChannel(3, "DC", true, "Injector duty cycle", "%", "0", 0, dataGauge_dutyCycle, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[4] = new Classes.DataChannel(4, "ECONT", true, "Fuel ethanol content", "Vol-%", "0", 0, dataGauge_ethanolContent, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[5] = new Classes.DataChannel(5, "FTEMP", true, "Fuel temperature", "°C", "+#;-#;0", -40, gaugeFtemp, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null, null, this, null, temperatureConverter);
+            DataChannels[6] = new Classes.DataChannel(6, "ETEMP", true, "Engine temperature", "°C", "+#;-#;0", -40, gaugeTemp, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null, null, this, null, temperatureConverter);
+            DataChannels[7] = new Classes.DataChannel(7, "FMAP", true, "Fuel map", "Corr %", "0", 0, dataGauge_fuelMap, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[8] = new Classes.DataChannel(8, "CMAP1", true, "Analog in map", "Corr %", "0", 0, dataGauge_compMap1, new int[2] { alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[9] = new Classes.DataChannel(9, "CMAP2", true, "Ethanol content comp.", "Corr %", "0", 0, dataGauge_compMap2, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[10] = new Classes.DataChannel(10, "SADDI", true, "Startup correction", "Corr %", "0", 0, dataGauge_startupAddition, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[11] = new Classes.DataChannel(11, "INJA", false, "Injector activity", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[12] = new Classes.DataChannel(12, "AFAULT", false, "Active faults", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[13] = new Classes.DataChannel(13, "SFAULT", false, "Stored faults", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[14] = new Classes.DataChannel(14, "ADATA", false, "Additional data", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[15] = new Classes.DataChannel(15, "SPHASE", false, "Startup phase", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[16] = new Classes.DataChannel(16, "SHOLD", false, "Startup hold time", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[17] = new Classes.DataChannel(17, "SDECAY", false, "Startup decay time", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[18] = new Classes.DataChannel(18, "STEMP", false, "Startup temperature", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null, null, this, null, temperatureConverter);
+            DataChannels[19] = new Classes.DataChannel(19, "SECONT", false, "Startup ethanol content", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[20] = new Classes.DataChannel(20, "CRANKP", false, "Startup crank pulses", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
+            DataChannels[21] = new Classes.DataChannel(21, "HOLDP", false, "Startup hold pulses", "RAW", "0", 0, null, new int[4] { alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 }, null);
 
             DataChannels[0].SetRawMinMaxValues(0, 255);  //RPM
             DataChannels[1].SetRawMinMaxValues(0, 255);  //Analog in 1
@@ -201,7 +201,7 @@ namespace MapInterface
             DataChannels[9].SetRawMinMaxValues(0, 255);  //Ethanol content corr.
             DataChannels[10].SetRawMinMaxValues(0, 255);  //Startup corr.
 
-            DataVisualSlots = new Classes.DataVisualSlot[7];
+            DataVisualSlots = new Classes.DataVisualSlot[Classes.Settings.NUM_DATA_VISUAL_SLOTS];
             DataVisualSlots[0] = new Classes.DataVisualSlot(this, DataChannels[Settings.DataVisualSlot_DataChannels[0]], groupBox_gauge_1, pictureBox_gauge_1, textBox_data_1);
             DataVisualSlots[1] = new Classes.DataVisualSlot(this, DataChannels[Settings.DataVisualSlot_DataChannels[1]], groupBox_gauge_2, pictureBox_gauge_2, textBox_data_2);
             DataVisualSlots[2] = new Classes.DataVisualSlot(this, DataChannels[Settings.DataVisualSlot_DataChannels[2]], groupBox_gauge_3, pictureBox_gauge_3, textBox_data_3);
@@ -441,7 +441,7 @@ namespace MapInterface
 
         private void DataGridView_fuelMap_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == Classes.Settings.Default_DeviceId)
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == Classes.Settings.Default_DeviceId)
             {
                 LoadScaleEditor loadScaleEditor = new LoadScaleEditor(FuelMap);
                 if (loadScaleEditor.ShowDialog() != DialogResult.OK)
@@ -522,7 +522,7 @@ namespace MapInterface
 
             if (dialog == DialogResult.Yes)
             {
-                if (Settings.DeviceId == 50 || Settings.DeviceId == 150) //basic
+                if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1) //basic
                 {
                     LoadRpmMode();
                     LoadDeadTime();
@@ -538,7 +538,7 @@ namespace MapInterface
                     LoadCrankPulses();
                     LoadCrankHoldPulses();
                 }
-                else if (Settings.DeviceId == 100 || Settings.DeviceId == 200) //pro
+                else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1) //pro
                 {
                     LoadRpmMode();
                     LoadDeadTime();
@@ -2117,18 +2117,18 @@ namespace MapInterface
 
         private async void LoadFuelMapScaleRpm()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x97});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_FUEL_MAP_SCALE_RPM});
         }
 
         private async void SendFuelMapScaleLoad()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x98,
+                alleTix.SET, alleTix.CODE_FUEL_MAP_SCALE_LOAD,
                 11
             };
 
-            for (var i = 0; i < 11; i++)
+            for (var i = 0; i < Settings.SIZE_MAP_LOAD; i++)
             {
                 data.Add((byte) FuelMap.GetScaleYRawValue(i));
             }
@@ -2138,18 +2138,18 @@ namespace MapInterface
 
         private async void LoadFuelMapScaleLoad()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x98});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_FUEL_MAP_SCALE_LOAD});
         }
 
         private async void SendCompMap()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x99,
+                alleTix.SET, alleTix.CODE_COMP_MAP_1,
                 11
             };
 
-            for (var i = 0; i < 11; i++)
+            for (var i = 0; i < Settings.SIZE_COMP_SCALE; i++)
             {
                 data.Add((byte) CompMap.GetMapValue(i));
             }
@@ -2159,18 +2159,18 @@ namespace MapInterface
 
         private async void LoadCompMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x99});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_COMP_MAP_1});
         }
 
         private async void SendCompMapScale()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x9a,
+                alleTix.SET, alleTix.CODE_COMP_MAP_1_SCALE,
                 11
             };
 
-            for (var i = 0; i < 11; i++)
+            for (var i = 0; i < Settings.SIZE_COMP_SCALE; i++)
             {
                 data.Add((byte) CompMap.GetScaleRawValue(i));
             }
@@ -2180,18 +2180,18 @@ namespace MapInterface
 
         private async void LoadCompMapScale()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x9a});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_COMP_MAP_1_SCALE});
         }
 
         private async void SendCompMapEthanol()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x9b,
+                alleTix.SET, alleTix.CODE_COMP_MAP_2,
                 11
             };
 
-            for (var i = 0; i < 11; i++)
+            for (var i = 0; i < Settings.SIZE_COMP_ETHANOL_SCALE; i++)
             {
                 data.Add((byte) CompMapEthanol.GetMapValue(i));
             }
@@ -2201,18 +2201,18 @@ namespace MapInterface
 
         private async void LoadCompMapEthanol()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x9b});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_COMP_MAP_2});
         }
 
         private async void SendCompMapEthanolScale()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x9c,
+                alleTix.SET, alleTix.CODE_COMP_MAP_2_SCALE,
                 11
             };
 
-            for (var i = 0; i < 11; i++)
+            for (var i = 0; i < Settings.SIZE_COMP_ETHANOL_SCALE; i++)
             {
                 data.Add((byte) CompMapEthanol.GetScaleRawValue(i));
             }
@@ -2222,14 +2222,14 @@ namespace MapInterface
 
         private async void LoadCompMapEthanolScale()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x9c});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_COMP_MAP_2_SCALE});
         }
 
         private async void SendFuelMapAnalogIn()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x9d,
+                alleTix.SET, alleTix.CODE_FUEL_MAP_AIN,
                 1,
                 (byte) Settings.FuelMap_analogInput_id
             };
@@ -2239,14 +2239,14 @@ namespace MapInterface
 
         private async void LoadFuelMapAnalogIn()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x9d});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_FUEL_MAP_AIN});
         }
 
         private async void SendCompMapAnalogIn()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 0x9e,
+                alleTix.SET, alleTix.CODE_COMP_MAP_1_AIN,
                 1,
                 (byte) Settings.CompMap_analogInput_id
             };
@@ -2256,20 +2256,20 @@ namespace MapInterface
 
         private async void LoadCompMapAnalogIn()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 0x9e});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_COMP_MAP_1_AIN});
         }
 
         private async void SendStartupMap()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 160,
+                alleTix.SET, alleTix.CODE_STARTUP_MAP,
                 60
             };
 
-            for (var y = 0; y < 10; y++)
+            for (var y = 0; y < Settings.SIZE_STARTUP_TEMP; y++)
             {
-                for (var x = 0; x < 6; x++)
+                for (var x = 0; x < Settings.SIZE_STARTUP_ECONT; x++)
                 {
                     data.Add((byte) StartupMap.GetMapValue(y, x));
                 }
@@ -2280,18 +2280,18 @@ namespace MapInterface
 
         private async void LoadStartupMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 160});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_STARTUP_MAP});
         }
 
         private async void SendStartupHoldMap()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 161,
+                alleTix.SET, alleTix.CODE_STARTUP_HOLD_TIMES,
                 10
             };
 
-            for (var i = 0; i < 10; i++)
+            for (var i = 0; i < Settings.SIZE_STARTUP_TEMP; i++)
             {
                 data.Add((byte) StartupMap.GetStartupHoldMapValue(i));
             }
@@ -2300,18 +2300,18 @@ namespace MapInterface
 
         private async void LoadStartupHoldMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 161});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_STARTUP_HOLD_TIMES});
         }
 
         private async void SendStartupDecayMap()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 162,
+                alleTix.SET, alleTix.CODE_STARTUP_DECAY_TIMES,
                 10
             };
 
-            for (var i = 0; i < 10; i++)
+            for (var i = 0; i < Settings.SIZE_STARTUP_TEMP; i++)
             {
                 data.Add((byte) StartupMap.GetStartupDecayMapValue(i));
             }
@@ -2320,20 +2320,20 @@ namespace MapInterface
 
         private async void LoadStartupDecayMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 162});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_STARTUP_DECAY_TIMES});
         }
 
         private async void SendCrankMap()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 163,
+                alleTix.SET, alleTix.CODE_CRANK_MAP,
                 60
             };
 
-            for (var y = 0; y < 10; y++)
+            for (var y = 0; y < Settings.SIZE_STARTUP_TEMP; y++)
             {
-                for (var x = 0; x < 6; x++)
+                for (var x = 0; x < Settings.SIZE_STARTUP_ECONT; x++)
                 {
                     data.Add((byte) CrankMap.GetMapValue(y, x));
                 }
@@ -2344,18 +2344,18 @@ namespace MapInterface
 
         private async void LoadCrankMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 163});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_CRANK_MAP});
         }
 
         private async void SendCrankPulses()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 165,
+                alleTix.SET, alleTix.CODE_CRANK_PULSES,
                 10
             };
 
-            for (var i = 0; i < 10; i++)
+            for (var i = 0; i < Settings.SIZE_STARTUP_TEMP; i++)
             {
                 data.Add((byte) CrankMap.GetCrankPulseMapValue(i));
             }
@@ -2364,20 +2364,20 @@ namespace MapInterface
 
         private async void LoadCrankPulses()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 165});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_CRANK_PULSES});
         }
 
         private async void SendCrankHoldMap()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 164,
+                alleTix.SET, alleTix.CODE_CRANK_HOLD_MAP,
                 60
             };
 
-            for (var y = 0; y < 10; y++)
+            for (var y = 0; y < Settings.SIZE_STARTUP_TEMP; y++)
             {
-                for (var x = 0; x < 6; x++)
+                for (var x = 0; x < Settings.SIZE_STARTUP_ECONT; x++)
                 {
                     data.Add((byte) CrankHoldMap.GetMapValue(y, x));
                 }
@@ -2388,18 +2388,18 @@ namespace MapInterface
 
         private async void LoadCrankHoldMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 164});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_CRANK_HOLD_MAP});
         }
 
         public async void SendCrankHoldPulses()
         {
             var data = new List<byte>
             {
-                (byte) '!', (byte) 166,
+                alleTix.SET, alleTix.CODE_CRANK_HOLD_PULSES,
                 10
             };
 
-            for (var i = 0; i < 10; i++)
+            for (var i = 0; i < Settings.SIZE_STARTUP_TEMP; i++)
             {
                 data.Add((byte) CrankHoldMap.GetCrankPulseMapValue(i));
             }
@@ -2408,7 +2408,7 @@ namespace MapInterface
 
         public async void LoadCrankHoldPulses()
         {
-            await _btConnection.WriteDataAsync(new byte[] {0x3f, 166});
+            await _btConnection.WriteDataAsync(new byte[] {alleTix.GET, alleTix.CODE_CRANK_HOLD_PULSES});
         }
 
         private void DataGridView_compMap_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -2499,11 +2499,11 @@ namespace MapInterface
                     dataGridView_fuelMap.Rows.Clear();
                     dataGridView_fuelMap.Columns.Clear();
 
-                    if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == Settings.Default_DeviceId)
+                    if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == Settings.Default_DeviceId)
                     {
                         dataGridView_fuelMap.Height = 267;
                     }
-                    else if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+                    else if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
                     {
                         dataGridView_fuelMap.Height = 47;
                     }
@@ -2553,11 +2553,11 @@ namespace MapInterface
                 dataGridView_fuelMap.Rows.Clear();
                 dataGridView_fuelMap.Columns.Clear();
 
-                if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == Settings.Default_DeviceId)
+                if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == Settings.Default_DeviceId)
                 {
                     dataGridView_fuelMap.Height = 267;
                 }
-                else if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+                else if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
                 {
                     dataGridView_fuelMap.Height = 47;
                 }
@@ -2957,18 +2957,18 @@ namespace MapInterface
             dataGridView_fuelMap.CellValueChanged -= DataGridView_fuelMap_CellValueChanged;
 
             // 1. Draw Load axis
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 ||
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 ||
                 Settings.DeviceId == Classes.Settings.Default_DeviceId)
             {
                 dataGridView_fuelMap.TopLeftHeaderCell.Value = string.Format("[{0}]", FuelMap.GetLoadUnit());
             }
-            else if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            else if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 dataGridView_fuelMap.TopLeftHeaderCell.Value = "";
             }
 
             // Load sensor value header cells
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 ||
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 ||
                 Settings.DeviceId == Classes.Settings.Default_DeviceId)
             {
                 for (var i = 0; i < FuelMap.GetMapSizeY(); i++)
@@ -2976,7 +2976,7 @@ namespace MapInterface
                     dataGridView_fuelMap.Rows[i].HeaderCell.Value = FuelMap.GetLoadSensorValue(i);
                 }
             }
-            else if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            else if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 dataGridView_fuelMap.Rows[0].HeaderCell.Value = "";
             }
@@ -2989,12 +2989,12 @@ namespace MapInterface
             }
 
             var mapSizeY = 0;
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 ||
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 ||
                 Settings.DeviceId == Classes.Settings.Default_DeviceId)
             {
                 mapSizeY = FuelMap.GetMapSizeY();
             }
-            else if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            else if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 mapSizeY = 1;
             }
@@ -3413,8 +3413,8 @@ namespace MapInterface
             }
 
             var data = new byte[3];
-            data[0] = 0x21;
-            data[1] = 0x3C;
+            data[0] = alleTix.SET;
+            data[1] = alleTix.CODE_FAULT_CODES;
             data[2] = 0x00;
 
             await _btConnection.WriteDataAsync(data);
@@ -3426,8 +3426,8 @@ namespace MapInterface
             }
 
             var dataSimple = new byte[2];
-            dataSimple[0] = 0x3F;
-            dataSimple[1] = 0x3D;
+            dataSimple[0] = alleTix.GET;
+            dataSimple[1] = alleTix.CODE_FAULT_AGES;
 
             await _btConnection.WriteDataAsync(dataSimple);
         }
@@ -3549,7 +3549,7 @@ namespace MapInterface
                 case 1:
                     var point1 = FuelMap.GetMapCoordinate(DataChannels[1].GetValueRaw(true), DataChannels[0].GetValueRaw(false), true, 0);
 
-                    if (_fuelMapLinePoints.Count < 50)
+                    if (_fuelMapLinePoints.Count < Settings.FUELMAP_LINE_POINTS)
                     {
                         _fuelMapLinePoints.AddLast(point1);
                     }
@@ -3564,7 +3564,7 @@ namespace MapInterface
                     var point2 = FuelMap.GetMapCoordinate(DataChannels[2].GetValueRaw(true), DataChannels[0].GetValueRaw(false), true, 0);
 
 
-                    if (_fuelMapLinePoints.Count < 50)
+                    if (_fuelMapLinePoints.Count < Settings.FUELMAP_LINE_POINTS)
                     {
                         _fuelMapLinePoints.AddLast(point2);
                     }
@@ -3648,7 +3648,7 @@ namespace MapInterface
                 if (_compMapDataLayer != null && !_compMapDataLayer.IsDisposed)
                     _compMapDataLayer?.Invoke((EventHandler) delegate { _compMapDataLayer?.Dispose(); });
 
-                if (Settings.DeviceId == 100 || Settings.DeviceId == 200)
+                if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
                 {
                     _compMapDataLayer = new TransparentPanel
                     {
@@ -4790,7 +4790,7 @@ namespace MapInterface
 
             Thread.Sleep(500);
 
-            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 LoadRpmMode();
                 LoadDeadTime();
@@ -4811,7 +4811,7 @@ namespace MapInterface
                 LoadCrankPulses();
                 LoadCrankHoldPulses();
             }
-            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200)
+            else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
             {
                 LoadRpmMode();
                 LoadDeadTime();
@@ -4857,7 +4857,7 @@ namespace MapInterface
 
             Thread.Sleep(500);
 
-            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 SendRpmMode();
                 Thread.Sleep(100);
@@ -4891,7 +4891,7 @@ namespace MapInterface
                 SendCrankHoldPulses();
                 Thread.Sleep(100);
             }
-            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200)
+            else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
             {
                 SendRpmMode();
                 Thread.Sleep(100);
@@ -4998,7 +4998,7 @@ namespace MapInterface
                 }
             }
 
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 0xf5, 0x08, oldPassArray[0], oldPassArray[1], oldPassArray[2], oldPassArray[3], newPassArray[0], newPassArray[1], newPassArray[2], newPassArray[3] });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_PASSWORD_CHANGE, 0x08, oldPassArray[0], oldPassArray[1], oldPassArray[2], oldPassArray[3], newPassArray[0], newPassArray[1], newPassArray[2], newPassArray[3] });
         }
 
         private async void ToggleTuneLockToolStripMenuItem_Click(object sender, EventArgs e)
@@ -5030,7 +5030,7 @@ namespace MapInterface
                 if (tl.UseTuneLock) { lockTuneBool = 0x01; }
             }
 
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 250, 0x05, passArray[0], passArray[1], passArray[2], passArray[3], lockTuneBool });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_USE_PASSWORD, 0x05, passArray[0], passArray[1], passArray[2], passArray[3], lockTuneBool });
         }
 
 
@@ -5046,11 +5046,11 @@ namespace MapInterface
 
             Thread.Sleep(500);
 
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 121, 0x00 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_LOAD_EEPROM_TUNE, 0x00 });
 
             Thread.Sleep(1000); // allow time for device reset
 
-            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 LoadRpmMode();
                 LoadDeadTime();
@@ -5071,7 +5071,7 @@ namespace MapInterface
                 LoadCrankPulses();
                 LoadCrankHoldPulses();
             }
-            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200)
+            else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
             {
                 LoadRpmMode();
                 LoadDeadTime();
@@ -5117,7 +5117,7 @@ namespace MapInterface
 
             Thread.Sleep(500);
 
-            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 SendRpmMode();
                 Thread.Sleep(100);
@@ -5151,7 +5151,7 @@ namespace MapInterface
                 SendCrankHoldPulses();
                 Thread.Sleep(100);
             }
-            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200)
+            else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
             {
                 SendRpmMode();
                 Thread.Sleep(100);
@@ -5198,7 +5198,7 @@ namespace MapInterface
                 Thread.Sleep(100);
             }
 
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 120, 0x00 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_STORE_EEPROM_TUNE, 0x00 });
         }
 
         private async void ResetFactoryMapsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -5213,7 +5213,7 @@ namespace MapInterface
 
             Thread.Sleep(500);
 
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 230, 0x00 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_RESET_FACTORY, 0x00 });
 
             Thread.Sleep(1000); // allow time for device reset
 
@@ -5225,7 +5225,7 @@ namespace MapInterface
                 return;
             }
 
-            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
                 LoadDeadTime();
 
@@ -5245,7 +5245,7 @@ namespace MapInterface
                 LoadCrankPulses();
                 LoadCrankHoldPulses();
             }
-            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200)
+            else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
             {
                 LoadDeadTime();
 
@@ -5304,7 +5304,7 @@ namespace MapInterface
             DataChannels[2].GetGauge().RefreshGaugeLimits();
 
             dataGridView_fuelMap.CellValueChanged -= new DataGridViewCellEventHandler(this.DataGridView_fuelMap_CellValueChanged);
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == Settings.Default_DeviceId)
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == Settings.Default_DeviceId)
             {
                 dataGridView_fuelMap.TopLeftHeaderCell.Value = $"[{FuelMap.GetLoadUnit()}]";
                 for (int y = 0; y < FuelMap.GetMapSizeY(); y++)
@@ -5388,7 +5388,7 @@ namespace MapInterface
             Settings.Analog_in_1_sensor_filename = sensor1 == null ? "" : sensor1.GetFilename();
             Settings.Analog_in_2_sensor_filename = sensor2 == null ? "" : sensor2.GetFilename();
 
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == Settings.Default_DeviceId)
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == Settings.Default_DeviceId)
             {
                 dataGridView_fuelMap.CellValueChanged -= new DataGridViewCellEventHandler(this.DataGridView_fuelMap_CellValueChanged);
                 dataGridView_fuelMap.TopLeftHeaderCell.Value = $"[{FuelMap.GetLoadUnit()}]";
@@ -5419,7 +5419,7 @@ namespace MapInterface
         {
             if (!_btConnection.IsConnected())
             {
-                Settings.DeviceId = 50;
+                Settings.DeviceId = alleTix.EFLEXPLUS_GEN1;
                 UpdateProgramLayout();
                 _tuneFileHandler.SetEdited();
             }
@@ -5433,7 +5433,7 @@ namespace MapInterface
         {
             if (!_btConnection.IsConnected())
             {
-                Settings.DeviceId = 100;
+                Settings.DeviceId = alleTix.EFLEXPRO_GEN1;
                 UpdateProgramLayout();
                 _tuneFileHandler.SetEdited();
             }
@@ -5447,7 +5447,7 @@ namespace MapInterface
         {
             if (!_btConnection.IsConnected())
             {
-                Settings.DeviceId = 150;
+                Settings.DeviceId = alleTix.EFLEXMOTO_PLUS_GEN1;
                 UpdateProgramLayout();
                 _tuneFileHandler.SetEdited();
             }
@@ -5461,7 +5461,7 @@ namespace MapInterface
         {
             if (!_btConnection.IsConnected())
             {
-                Settings.DeviceId = 200;
+                Settings.DeviceId = alleTix.EFLEXMOTO_PRO_GEN1;
                 UpdateProgramLayout();
                 _tuneFileHandler.SetEdited();
             }
@@ -5498,83 +5498,83 @@ namespace MapInterface
 
         private async void LoadRpmMode()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x04 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_RPM_MODE });
         }
         private async void SendRpmMode()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 0x04, 0x01, Settings.RPM_mode });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_RPM_MODE, 0x01, Settings.RPM_mode });
         }
 
         private async void LoadDeviceVersion()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x03 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_DEVICE_VERSION });
         }
 
         private async void LoadFirmwareVersion()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x46 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_DEVICE_FIRMWARE });
         }
 
         private async Task LoadFaultAges()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x3d });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_FAULT_AGES });
         }
 
         private async void LoadTuneLockedStatus()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0xee });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_TUNE_LOCKED });
         }
 
         private async void SendPassword(byte[] password_array)
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 240, 0x04, password_array[0], password_array[1], password_array[2], password_array[3] });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_PASSWORD, 0x04, password_array[0], password_array[1], password_array[2], password_array[3] });
         }
 
         private async void SendDeadTime()
         {
             byte deadTimeByteValue = (byte)trackBar_deadTime.Value;
-            await _btConnection.WriteDataAsync(new byte[] { 0x21, 0x51, 0x01, deadTimeByteValue });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_INJECTOR_DEAD_TIME_ADJUST, 0x01, deadTimeByteValue });
         }
 
         private async void LoadDeadTime()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x51 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_INJECTOR_DEAD_TIME_ADJUST });
         }
 
         private async Task LoadRunningParameters()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x65 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, 0x65 });
         }
 
         private async Task LoadStartupParameters()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x66 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_STARTUP_PARAMETERS });
         }
 
         private async Task LoadAutotuneBuffer()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x84 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_AUTOTUNE_READ_BUFFER });
         }
 
         private async void SendFuelMap()
         {
             List<byte> byteList = null;
 
-            if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == Settings.Default_DeviceId)
+            if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == Settings.Default_DeviceId)
             {
-                byteList = new List<byte>() { 0x21, 0x96, 0x79 };
-                for (int y = 0; y < 11; y++)
+                byteList = new List<byte>() { alleTix.SET, alleTix.CODE_FUEL_MAP, 0x79 };
+                for (int y = 0; y < Settings.SIZE_MAP_LOAD; y++)
                 {
-                    for (int x = 0; x < 11; x++)
+                    for (int x = 0; x < Settings.SIZE_MAP_RPM; x++)
                     {
                         byteList.Add((byte)FuelMap.GetMapValue(y, x));
                     }
                 }
             }
-            else if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            else if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
-                byteList = new List<byte>() { 0x21, 0x96, 0x0B };
-                for (int x = 0; x < 11; x++)
+                byteList = new List<byte>() { alleTix.SET, alleTix.CODE_FUEL_MAP, 0x0B };
+                for (int x = 0; x < Settings.SIZE_MAP_RPM; x++)
                 {
                     byteList.Add((byte)FuelMap.GetMapValue(0, x));
                 }
@@ -5585,13 +5585,13 @@ namespace MapInterface
 
         private async Task LoadFuelMap()
         {
-            await _btConnection.WriteDataAsync(new byte[] { 0x3f, 0x96 });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.GET, alleTix.CODE_FUEL_MAP });
         }
 
         private async void SendFuelMapScaleRpm()
         {
-            List<byte> byteList = new List<byte>() { 0x21, 0x97, 0x0B };
-            for (int x = 0; x < 11; x++)
+            List<byte> byteList = new List<byte>() { alleTix.SET, alleTix.CODE_FUEL_MAP_SCALE_RPM, 0x0B };
+            for (int x = 0; x < Settings.SIZE_MAP_RPM; x++)
             {
                 byteList.Add((byte)FuelMap.GetScaleXRawValue(x));
             }
@@ -6380,9 +6380,9 @@ namespace MapInterface
 
         private void UpdateProgramLayout()
         {
-            if (Settings.DeviceId == 50 || Settings.DeviceId == 150)
+            if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
             {
-                if (Settings.DeviceId == 50)
+                if (Settings.DeviceId == alleTix.EFLEXPLUS_GEN1)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -6392,7 +6392,7 @@ namespace MapInterface
                         motoProToolStripMenuItem.Checked = false;
                     });
                 }
-                else if (Settings.DeviceId == 150)
+                else if (Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -6456,7 +6456,7 @@ namespace MapInterface
                 RenderDataVisualSlots(true);
                 for (int i = 0; i < Settings.Logging_DataChannels.Count(); i++) {
                     if (Settings.Logging_DataChannels[i]
-                        && !DataChannels[i].Supports(50) && !DataChannels[i].Supports(150)) {
+                        && !DataChannels[i].Supports(alleTix.EFLEXPLUS_GEN1) && !DataChannels[i].Supports(alleTix.EFLEXMOTO_PLUS_GEN1)) {
                         Settings.Logging_DataChannels[i] = false;
                     }
                 }
@@ -6481,9 +6481,9 @@ namespace MapInterface
                 RedrawFuelMapValues();
                 FuelMap.UpdateMapColors(dataGridView_fuelMap);
             }
-            else if (Settings.DeviceId == 100 || Settings.DeviceId == 200 || Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
+            else if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1 || Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
             {
-                if (Settings.DeviceId == 100 || Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
+                if (Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == MapInterface.Classes.Settings.Default_DeviceId)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -6493,7 +6493,7 @@ namespace MapInterface
                         motoProToolStripMenuItem.Checked = false;
                     });
                 }
-                else if (Settings.DeviceId == 200)
+                else if (Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1)
                 {
                     toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -6562,20 +6562,20 @@ namespace MapInterface
 
             var code = data[1];
 
-            if (code == 3)
+            if (code == alleTix.CODE_DEVICE_VERSION)
             {
                 if (data.Length == 4)
                 {
                     _timer_once.Enabled = false;
                     switch (data[3])
                     {
-                        case 0:
+                        case alleTix.ALLETIX_GEN1:
                             MessageBox.Show("This device version is not supported!\r\nDisconnecting...", "Error", MessageBoxButtons.OK);
                             DisconnectToolStripMenuItem_Click(this, EventArgs.Empty);
                             UpdateProgramLayout();
                             break;
-                        case 50:
-                            Settings.DeviceId = 50;
+                        case alleTix.EFLEXPLUS_GEN1:
+                            Settings.DeviceId = alleTix.EFLEXPLUS_GEN1;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -6589,8 +6589,8 @@ namespace MapInterface
                             LoadTuneLockedStatus();
 
                             break;
-                        case 150:
-                            Settings.DeviceId = 150;
+                        case alleTix.EFLEXMOTO_PLUS_GEN1:
+                            Settings.DeviceId = alleTix.EFLEXMOTO_PLUS_GEN1;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -6604,8 +6604,8 @@ namespace MapInterface
                             LoadTuneLockedStatus();
 
                             break;
-                        case 100:
-                            Settings.DeviceId = 100;
+                        case alleTix.EFLEXPRO_GEN1:
+                            Settings.DeviceId = alleTix.EFLEXPRO_GEN1;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -6619,8 +6619,8 @@ namespace MapInterface
                             LoadTuneLockedStatus();
 
                             break;
-                        case 200:
-                            Settings.DeviceId = 200;
+                        case alleTix.EFLEXMOTO_PRO_GEN1:
+                            Settings.DeviceId = alleTix.EFLEXMOTO_PRO_GEN1;
                             connectionPhase = CONNECTION_PHASE.CHECKING_LOCK;
                             toolStrip_main.Invoke((EventHandler)delegate (object a, EventArgs b)
                             {
@@ -6648,14 +6648,14 @@ namespace MapInterface
                     UpdateProgramLayout();
                 }
             }
-            else if (code == 4)
+            else if (code == alleTix.CODE_RPM_MODE)
             {
                 if (data.Length == 4)
                 {
                     Settings.RPM_mode = data[3];
                 }
             }
-            else if (code == 61)
+            else if (code == alleTix.CODE_FAULT_AGES)
             {
                 if (data.Length == 19)
                 {
@@ -6674,7 +6674,7 @@ namespace MapInterface
                     _timer_fault_age.Enabled = true;
                 }
             }
-            else if (code == 70)
+            else if (code == alleTix.CODE_DEVICE_FIRMWARE)
             {
                 string firmware = "";
                 for (var dataIterator = 3; dataIterator < data.Length; ++dataIterator)
@@ -6689,7 +6689,7 @@ namespace MapInterface
                     });
                 }
             }
-            else if (code == 81)
+            else if (code == alleTix.CODE_INJECTOR_DEAD_TIME_ADJUST)
             {
                 if (data.Length == 4)
                 {
@@ -6776,7 +6776,7 @@ namespace MapInterface
                     UpdateFaultCodes();
                 }
             }
-            else if (code == 102)
+            else if (code == alleTix.CODE_STARTUP_PARAMETERS)
             {
                 if (data.Length == 11)
                 {
@@ -6792,7 +6792,7 @@ namespace MapInterface
                     UpdateStartupInformation();
                 }
             }
-            else if (code == 122)
+            else if (code == alleTix.CODE_EEPROM_SAVE_READY)
             {
                 MessageBox.Show("Writing permanent tune ready!", "Device", MessageBoxButtons.OK);
                 if (_btConnection.IsConnected())
@@ -6800,14 +6800,14 @@ namespace MapInterface
                     StartPollTimers();
                 }
             }
-            else if (code == 150)
+            else if (code == alleTix.CODE_FUEL_MAP)
             {
-                if ((Settings.DeviceId == 100 || Settings.DeviceId == 200) && data.Length == 124)
+                if ((Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1) && data.Length == 124)
                 {
                     int i = 3;
-                    for (var y = 0; y < 11; ++y)
+                    for (var y = 0; y < Settings.SIZE_MAP_LOAD; ++y)
                     {
-                        for (var x = 0; x < 11; ++x)
+                        for (var x = 0; x < Settings.SIZE_MAP_RPM; ++x)
                         {
                             FuelMap.SetMapValue(y, x, data[i]);
                             i++;
@@ -6818,10 +6818,10 @@ namespace MapInterface
                     Render3D();
                     _tuneFileHandler.SetEdited();
                 }
-                else if ((Settings.DeviceId == 50 || Settings.DeviceId == 150) && data.Length == 14)
+                else if ((Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1) && data.Length == 14)
                 {
                     int i = 3;
-                    for (var y = 0; y < 11; ++y)
+                    for (var y = 0; y < Settings.SIZE_MAP_RPM; ++y)
                     {
                         FuelMap.SetMapValue(0, y, data[i]); i++;
                     }
@@ -6831,32 +6831,32 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 151)
+            else if (code == alleTix.CODE_FUEL_MAP_SCALE_RPM)
             {
                 if (data.Length == 14)
                 {
-                    var values = data.Skip(3).Take(11).ToArray().Select(x => (int)x).ToArray();
+                    var values = data.Skip(3).Take(Settings.SIZE_MAP_RPM).ToArray().Select(x => (int)x).ToArray();
                     FuelMap.SetScaleX(values, false);
                     RedrawFuelMapValues();
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 152)
+            else if (code == alleTix.CODE_FUEL_MAP_SCALE_LOAD)
             {
                 if (data.Length == 14)
                 {
-                    var values = data.Skip(3).Take(11).ToArray().Select(x => (int)x).ToArray();
+                    var values = data.Skip(3).Take(Settings.SIZE_MAP_LOAD).ToArray().Select(x => (int)x).ToArray();
                     FuelMap.SetScaleY(values, false);
                     RedrawFuelMapValues();
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 153)
+            else if (code == alleTix.CODE_COMP_MAP_1)
             {
                 if (data.Length == 14)
                 {
-                    var values = data.Skip(3).Take(11).ToArray();
-                    for (var a = 0; a < 11; ++a)
+                    var values = data.Skip(3).Take(Settings.SIZE_COMP_SCALE).ToArray();
+                    for (var a = 0; a < Settings.SIZE_COMP_SCALE; ++a)
                     {
                         CompMap.SetMapValue(a, values[a]);
                     }
@@ -6865,21 +6865,21 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 154)
+            else if (code == alleTix.CODE_COMP_MAP_1_SCALE)
             {
                 if (data.Length == 14)
                 {
-                    var values = data.Skip(3).Take(11).ToArray().Select(x => (int)x).ToArray();
+                    var values = data.Skip(3).Take(Settings.SIZE_COMP_SCALE).ToArray().Select(x => (int)x).ToArray();
                     CompMap.SetScale(values, false, dataGridView_compMap);
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 155)
+            else if (code == alleTix.CODE_COMP_MAP_2)
             {
                 if (data.Length == 14)
                 {
-                    var values = data.Skip(3).Take(11).ToArray();
-                    for (var a = 0; a < 11; ++a)
+                    var values = data.Skip(3).Take(Settings.SIZE_COMP_ETHANOL_SCALE).ToArray();
+                    for (var a = 0; a < Settings.SIZE_COMP_ETHANOL_SCALE; ++a)
                     {
                         CompMapEthanol.SetMapValue(a, values[a]);
                     }
@@ -6888,16 +6888,16 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 156)
+            else if (code == alleTix.CODE_COMP_MAP_2_SCALE)
             {
                 if (data.Length == 14)
                 {
-                    var values = data.Skip(3).Take(11).ToArray().Select(x => (int)x).ToArray();
+                    var values = data.Skip(3).Take(Settings.SIZE_COMP_ETHANOL_SCALE).ToArray().Select(x => (int)x).ToArray();
                     CompMapEthanol.SetScale(values, false, dataGridView_compMapEthanol);
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 157)
+            else if (code == alleTix.CODE_FUEL_MAP_AIN)
             {
                 if (data.Length == 4)
                 {
@@ -6918,7 +6918,7 @@ namespace MapInterface
                     }
                 }
             }
-            else if (code == 158)
+            else if (code == alleTix.CODE_COMP_MAP_1_AIN)
             {
                 if (data.Length == 4)
                 {
@@ -6938,14 +6938,14 @@ namespace MapInterface
                     }
                 }
             }
-            else if (code == 160)
+            else if (code == alleTix.CODE_STARTUP_MAP)
             {
                 if (data.Length == 63)
                 {
                     int i = 3;
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
-                        for (var y = 0; y < 6; ++y)
+                        for (var y = 0; y < Settings.SIZE_STARTUP_ECONT; ++y)
                         {
                             StartupMap.SetMapValue(x, y, data[i]);
                             i++;
@@ -6957,11 +6957,11 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 161)
+            else if (code == alleTix.CODE_STARTUP_HOLD_TIMES)
             {
                 if (data.Length == 13)
                 {
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
                         StartupMap.SetStartupHoldMapValue(x, data[x + 3]);
                     }
@@ -6970,11 +6970,11 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 162)
+            else if (code == alleTix.CODE_STARTUP_DECAY_TIMES)
             {
                 if (data.Length == 13)
                 {
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
                         StartupMap.SetStartupDecayMapValue(x, data[x + 3]);
                     }
@@ -6983,14 +6983,14 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 163)
+            else if (code == alleTix.CODE_CRANK_MAP)
             {
                 if (data.Length == 63)
                 {
                     int i = 3;
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
-                        for (var y = 0; y < 6; ++y)
+                        for (var y = 0; y < Settings.SIZE_STARTUP_ECONT; ++y)
                         {
                             CrankMap.SetMapValue(x, y, data[i]);
                             i++;
@@ -7002,14 +7002,14 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 164)
+            else if (code == alleTix.CODE_CRANK_HOLD_MAP)
             {
                 if (data.Length == 63)
                 {
                     int i = 3;
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
-                        for (var y = 0; y < 6; ++y)
+                        for (var y = 0; y < Settings.SIZE_STARTUP_ECONT; ++y)
                         {
                             CrankHoldMap.SetMapValue(x, y, data[i]);
                             i++;
@@ -7021,11 +7021,11 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 165)
+            else if (code == alleTix.CODE_CRANK_PULSES)
             {
                 if (data.Length == 13)
                 {
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
                         CrankMap.SetCrankPulseMapValue(x, data[x + 3]);
                     }
@@ -7034,11 +7034,11 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 166)
+            else if (code == alleTix.CODE_CRANK_HOLD_PULSES)
             {
                 if (data.Length == 13)
                 {
-                    for (var x = 0; x < 10; ++x)
+                    for (var x = 0; x < Settings.SIZE_STARTUP_TEMP; ++x)
                     {
                         CrankHoldMap.SetCrankPulseMapValue(x, data[x + 3]);
                     }
@@ -7047,7 +7047,7 @@ namespace MapInterface
                     _tuneFileHandler.SetEdited();
                 }
             }
-            else if (code == 238)
+            else if (code == alleTix.CODE_TUNE_LOCKED)
             {
                 if (data.Length == 4)
                 {
@@ -7065,7 +7065,7 @@ namespace MapInterface
                     }
                 }
             }
-            else if (code == 241)
+            else if (code == alleTix.CODE_PASSWORD_OK)
             {
                 MessageBox.Show("Tune unlocked.", "Device", MessageBoxButtons.OK);
                 if (connectionPhase == CONNECTION_PHASE.CHECKING_LOCK)
@@ -7074,31 +7074,31 @@ namespace MapInterface
                     ContinueConnectProcedure();
                 }
             }
-            else if (code == 242)
+            else if (code == alleTix.CODE_PASSWORD_FAIL)
             {
                 MessageBox.Show("Wrong password!", "Device", MessageBoxButtons.OK);
             }
-            else if (code == 243)
+            else if (code == alleTix.CODE_PASSWORD_LOCKED)
             {
                 MessageBox.Show("Password locked! Restart device.", "Device", MessageBoxButtons.OK);
             }
-            else if (code == 246)
+            else if (code == alleTix.CODE_PASSWORD_CHANGE_OK)
             {
                 MessageBox.Show("Password changed.", "Device", MessageBoxButtons.OK);
             }
-            else if (code == 247)
+            else if (code == alleTix.CODE_PASSWORD_CHANGE_FAIL)
             {
                 MessageBox.Show("Wrong password!", "Device", MessageBoxButtons.OK);
             }
-            else if (code == 251)
+            else if (code == alleTix.CODE_USE_PASSWORD_OK)
             {
                 MessageBox.Show("Tune locking updated.", "Device", MessageBoxButtons.OK);
             }
-            else if (code == 252)
+            else if (code == alleTix.CODE_USE_PASSWORD_FAIL)
             {
                 MessageBox.Show("Wrong password!", "Device", MessageBoxButtons.OK);
             }
-            else if (code == 255)
+            else if (code == alleTix.CODE_DEBUG_MESSAGE)
             {
                 var debugMessage = "";
                 for (var i = 0; i < data.Length; ++i)

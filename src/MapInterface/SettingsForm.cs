@@ -214,7 +214,7 @@ namespace MapInterface {
 
             foreach (DataChannel dataChannel in _parentForm.DataChannels) {
                 if (dataChannel.VisualUse()) {
-                    if (dataChannel.Supports(_parentForm.Settings.DeviceId) || _parentForm.Settings.DeviceId == -1) {
+                    if (dataChannel.Supports(_parentForm.Settings.DeviceId) || _parentForm.Settings.DeviceId == Settings.Default_DeviceId) {
                         var item = new ComboboxDataChannelItem(dataChannel);
                         dataChannels1.Add(item);
                         dataChannels2.Add(item);
@@ -278,7 +278,7 @@ namespace MapInterface {
             for (int i = 0; i < _newSettings.Logging_DataChannels.Length; i++) {
                 DataChannel dataChannel = _parentForm.DataChannels[i];
                 if (dataChannel.VisualUse()) {
-                    if (dataChannel.Supports(_parentForm.Settings.DeviceId) || _parentForm.Settings.DeviceId == -1) {
+                    if (dataChannel.Supports(_parentForm.Settings.DeviceId) || _parentForm.Settings.DeviceId == Settings.Default_DeviceId) {
                         var item = new LogDataChannelItem(dataChannel, _newSettings.Logging_DataChannels[i], i);
                         _logDataChannels.Add(item);
                     }
@@ -392,16 +392,16 @@ namespace MapInterface {
             textBox_tuneInfo_company.Text = _newSettings.Company;
 
             switch(_newSettings.RPM_mode) {
-                case 0:
+                case Settings.RPM_MODE_1:
                     radioButton_rpm_method_1.Checked = true;
                     break;
-                case 1:
+                case Settings.RPM_MODE_2:
                     radioButton_rpm_method_2.Checked = true;
                     break;
-                case 2:
+                case Settings.RPM_MODE_3:
                     radioButton_rpm_method_3.Checked = true;
                     break;
-                case 3:
+                case Settings.RPM_MODE_4:
                     radioButton_rpm_method_4.Checked = true;
                     break;
             }
@@ -409,7 +409,7 @@ namespace MapInterface {
 
             // Remove sensor selection page if not needed
 
-            if (_parentForm.Settings.DeviceId == 50 || _parentForm.Settings.DeviceId == 150) {
+            if (_parentForm.Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || _parentForm.Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1) {
                 hidden_sensorSelection = tabPage_sensorSelection;
                 hidden_logAnalyzer = tabPage_logAnalyzer;
                 
@@ -765,13 +765,13 @@ namespace MapInterface {
             _parentForm.Settings.Company = textBox_tuneInfo_company.Text;
 
             if(radioButton_rpm_method_1.Checked) {
-                _parentForm.Settings.RPM_mode = 0;
+                _parentForm.Settings.RPM_mode = Settings.RPM_MODE_1;
             } else if(radioButton_rpm_method_2.Checked) {
-                _parentForm.Settings.RPM_mode = 1;
+                _parentForm.Settings.RPM_mode = Settings.RPM_MODE_2;
             } else if(radioButton_rpm_method_3.Checked) {
-                _parentForm.Settings.RPM_mode = 2;
+                _parentForm.Settings.RPM_mode = Settings.RPM_MODE_3;
             } else if(radioButton_rpm_method_4.Checked) {
-                _parentForm.Settings.RPM_mode = 3;
+                _parentForm.Settings.RPM_mode = Settings.RPM_MODE_4;
             }
             
 

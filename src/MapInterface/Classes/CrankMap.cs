@@ -27,8 +27,8 @@ namespace MapInterface.Classes
             _scaleYOrderHighToLow = false;
             _scaleXOrderHighToLow = false;
 
-            _mapSizeY = 10;     // Temperature
-            _mapSizeX = 6;      // Ethanol
+            _mapSizeY = Settings.SIZE_STARTUP_TEMP;     // Temperature
+            _mapSizeX = Settings.SIZE_STARTUP_ECONT;     // Ethanol
 
             _map = new int[_mapSizeY, _mapSizeX];
             _crankPulseMap = new int[_mapSizeY];

@@ -113,14 +113,14 @@ namespace MapInterface.Classes
             _logLinesSmooth = new List<LogLine>();
             _stopwatch = new Stopwatch();
 
-            _channelMinValuesRaw = new int[22];
-            _channelMaxValuesRaw = new int[22];
+            _channelMinValuesRaw = new int[Settings.NUM_DATA_CHANNELS];
+            _channelMaxValuesRaw = new int[Settings.NUM_DATA_CHANNELS];
 
-            _channelMinValuesRawSmooth = new int[22];
-            _channelMaxValuesRawSmooth = new int[22];
+            _channelMinValuesRawSmooth = new int[Settings.NUM_DATA_CHANNELS];
+            _channelMaxValuesRawSmooth = new int[Settings.NUM_DATA_CHANNELS];
             
 
-            for (int i = 0; i < 22; i++)
+            for (int i = 0; i < Settings.NUM_DATA_CHANNELS; i++)
             {
                 _channelMinValuesRaw[i] = 0;
                 _channelMaxValuesRaw[i] = 0;
@@ -160,7 +160,7 @@ namespace MapInterface.Classes
             _logLinesSmooth.Clear();
 
             // Reset min-max values
-            for (int i=0; i<22; i++)
+            for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
             {
                 _channelMinValuesRaw[i] = 0;
                 _channelMaxValuesRaw[i] = 0;
@@ -234,11 +234,11 @@ namespace MapInterface.Classes
             }
 
 
-            int[] dataValues = new int[22];
+            int[] dataValues = new int[Settings.NUM_DATA_CHANNELS];
             
 
             // Get data from DataChannels
-            for (int i=0; i<22; i++)
+            for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
             {
 
                 if (i == 0)
@@ -264,7 +264,7 @@ namespace MapInterface.Classes
             if (_logLines.Count == 1)
             {
                 // First line added
-                for (int i = 0; i < 22; i++)
+                for (int i = 0; i < Settings.NUM_DATA_CHANNELS; i++)
                 {
                     _channelMinValuesRaw[i] = dataValues[i];
                     _channelMaxValuesRaw[i] = dataValues[i];
@@ -276,7 +276,7 @@ namespace MapInterface.Classes
             else
             {
                 // Not first line
-                for (int i=0; i<22; i++)
+                for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
                 {
                     if (dataValues[i] > _channelMaxValuesRaw[i])
                     {
@@ -346,7 +346,7 @@ namespace MapInterface.Classes
                 oneHeader.Add("Time");
 
 
-                for (int i=0; i<22; i++)
+                for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
                 {
                     oneHeader.Add( _parent.DataChannels[i].GetLogName() );
                 }
@@ -514,7 +514,7 @@ namespace MapInterface.Classes
 
                                         if (oneLineValues.Count == headerCount)
                                         {
-                                            int[] channelValues = new int[22];
+                                            int[] channelValues = new int[Settings.NUM_DATA_CHANNELS];
 
                                             // Time
                                             if (long.TryParse(oneLineValues.ElementAt(0), out time))
@@ -571,7 +571,7 @@ namespace MapInterface.Classes
                                         
 
                                         // Reset min-max values
-                                        for (int i = 0; i < 22; i++)
+                                        for (int i = 0; i < Settings.NUM_DATA_CHANNELS; i++)
                                         {
                                             _channelMinValuesRaw[i] = 0;
                                             _channelMaxValuesRaw[i] = 0;
@@ -583,7 +583,7 @@ namespace MapInterface.Classes
 
                                             if (i == 0)
                                             {
-                                                for (int ii = 0; ii < 22; ii++)
+                                                for (int ii = 0; ii < Settings.NUM_DATA_CHANNELS; ii++)
                                                 {
                                                     _channelMinValuesRaw[ii] = data[ii];
                                                     _channelMaxValuesRaw[ii] = data[ii];
@@ -592,7 +592,7 @@ namespace MapInterface.Classes
                                             else
                                             {
                                                 
-                                                for (int ii = 0; ii < 22; ii++)
+                                                for (int ii = 0; ii < Settings.NUM_DATA_CHANNELS; ii++)
                                                 {
                                                     if (data[ii] < _channelMinValuesRaw[ii])
                                                     {
@@ -1459,7 +1459,7 @@ namespace MapInterface.Classes
             List<float> factors = new List<float>();
 
 
-            for (int i=0; i<22; i++)
+            for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
             {
 
 
@@ -1514,7 +1514,7 @@ namespace MapInterface.Classes
             float la1x = 0, la1y = 0, la2x = 0, la2y = 0;
 
 
-            for (int i = 0; i < 22; i++)
+            for (int i = 0; i < Settings.NUM_DATA_CHANNELS; i++)
             {
                 if (_parent.Settings.Logging_DataChannels[i])
                 {
@@ -1630,7 +1630,7 @@ namespace MapInterface.Classes
             float ra1x = 0, ra1y = 0, ra2x = 0, ra2y = 0;
 
 
-            for (int i = 0; i < 22; i++)
+            for (int i = 0; i < Settings.NUM_DATA_CHANNELS; i++)
             {
                 if (_parent.Settings.Logging_DataChannels[i])
                 {
@@ -1843,7 +1843,7 @@ namespace MapInterface.Classes
             // Channel names (right aligned)
             offset = 0;
 
-            for (int i=0; i<22; i++)
+            for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
             {
                 if (_parent.Settings.Logging_DataChannels[i])
                 {
@@ -1866,7 +1866,7 @@ namespace MapInterface.Classes
             // Maximum values (left aligned)
             offset = 0;
 
-            for (int i=0; i<22; i++)
+            for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
             {
                 if (_parent.Settings.Logging_DataChannels[i])
                 {
@@ -2216,7 +2216,7 @@ namespace MapInterface.Classes
 
             if (line == null)
             {
-                return new int[22];
+                return new int[Settings.NUM_DATA_CHANNELS];
             }
 
 
@@ -2230,7 +2230,7 @@ namespace MapInterface.Classes
             _logLinesSmooth = new List<LogLine>();
 
 
-            for (int i=0; i<22; i++)
+            for (int i=0; i<Settings.NUM_DATA_CHANNELS; i++)
             {
                 _channelMinValuesRawSmooth[i] = 0;
                 _channelMaxValuesRawSmooth[i] = 0;
@@ -2245,11 +2245,11 @@ namespace MapInterface.Classes
 
 
                 // Copy data
-                int[] values = new int[22];
+                int[] values = new int[Settings.NUM_DATA_CHANNELS];
 
 
                 // Left samples
-                for (int ii=0; ii<22; ii++)
+                for (int ii=0; ii<Settings.NUM_DATA_CHANNELS; ii++)
                 {
                     values[ii] = _logLines[i].GetChannelDataValue(ii);
                 }
@@ -2266,7 +2266,7 @@ namespace MapInterface.Classes
                     int[] temp = _logLines.ElementAt(ii).GetDataValues();
 
 
-                    for (int iii=0; iii<22; iii++)
+                    for (int iii=0; iii<Settings.NUM_DATA_CHANNELS; iii++)
                     {
                         if (smoothedChannels[iii] == true)
                         {
@@ -2287,7 +2287,7 @@ namespace MapInterface.Classes
 
                     int[] temp = _logLines.ElementAt(ii).GetDataValues();
 
-                    for (int iii = 0; iii < 22; iii++)
+                    for (int iii = 0; iii < Settings.NUM_DATA_CHANNELS; iii++)
                     {
                         if (smoothedChannels[iii] == true)
                         {
@@ -2301,7 +2301,7 @@ namespace MapInterface.Classes
 
 
                 // Average
-                for (int ii = 0; ii < 22; ii++)
+                for (int ii = 0; ii < Settings.NUM_DATA_CHANNELS; ii++)
                 {
                     // Dont't touch time
                     if (smoothedChannels[ii] == true)
@@ -2319,7 +2319,7 @@ namespace MapInterface.Classes
 
                 if (i == 0)
                 {
-                    for (int ii = 0; ii < 22; ii++)
+                    for (int ii = 0; ii < Settings.NUM_DATA_CHANNELS; ii++)
                     {
                         _channelMinValuesRawSmooth[ii] = values[ii];
                         _channelMaxValuesRawSmooth[ii] = values[ii];
@@ -2328,7 +2328,7 @@ namespace MapInterface.Classes
                 else
                 {
 
-                    for (int ii = 0; ii < 22; ii++)
+                    for (int ii = 0; ii < Settings.NUM_DATA_CHANNELS; ii++)
                     {
                         if (values[ii] < _channelMinValuesRawSmooth[ii])
                         {

@@ -11,10 +11,10 @@ namespace MapInterface.Classes
     {
 
         // vars for reset defaults
-        public static readonly int[] _HOLD_TIMES = new int[10] { 5, 5, 5, 5, 5, 4, 4, 3, 1, 0 };
-        public static readonly int[] _DECAY_TIMES = new int[10] { 50, 50, 50, 50, 50, 50, 40, 30, 20, 0 };
-        public static readonly int[] _CRANK_PULSES = new int[10] { 2, 2, 2, 3, 4, 4, 4, 4, 4, 0 };
-        public static readonly int[] _CRANK_HOLD_PULSES = new int[10] { 5, 5, 5, 8, 6, 4, 4, 3, 2, 0 };
+        public static readonly int[] _HOLD_TIMES = new int[SIZE_STARTUP_TEMP] { 5, 5, 5, 5, 5, 4, 4, 3, 1, 0 };
+        public static readonly int[] _DECAY_TIMES = new int[SIZE_STARTUP_TEMP] { 50, 50, 50, 50, 50, 50, 40, 30, 20, 0 };
+        public static readonly int[] _CRANK_PULSES = new int[SIZE_STARTUP_TEMP] { 2, 2, 2, 3, 4, 4, 4, 4, 4, 0 };
+        public static readonly int[] _CRANK_HOLD_PULSES = new int[SIZE_STARTUP_TEMP] { 5, 5, 5, 8, 6, 4, 4, 3, 2, 0 };
         public static Color Default_Color_low_def = Color.FromArgb(170, 213, 255);    // (hexcode) aad5ff
         public static Color Default_Color_mid_def = Color.FromArgb(255, 255, 255);    // (hexcode) ffffff
         public static Color Default_Color_high_def = Color.FromArgb(245, 182, 180);   // (hexcode) f5b6b4
@@ -498,7 +498,7 @@ namespace MapInterface.Classes
         public string ParseSensorFilename(string setting, List<Sensor> sensors, int tuneDeviceId)
         {
             Sensor matchedSensor = sensors.SingleOrDefault(x => x.GetFilename() == setting);
-            if (tuneDeviceId == 100 || tuneDeviceId == 200) //bad data on these devices, set defaults
+            if (tuneDeviceId == alleTix.EFLEXPRO_GEN1 || tuneDeviceId == alleTix.EFLEXMOTO_PRO_GEN1) //bad data on these devices, set defaults
             {
                 if (!String.IsNullOrEmpty(setting) && matchedSensor == null)
                 {

@@ -20,7 +20,7 @@ namespace MapInterface.Classes
         private string _activeTuneVersion;
 
         private string[] _supportedVersions = { "1.03", "1.04", "1.05", "1.06" };
-        private int[] _supportedDevices = { -1, 50, 100, 150, 200 };
+        private int[] _supportedDevices = { Settings.Default_DeviceId, alleTix.EFLEXPLUS_GEN1, alleTix.EFLEXPRO_GEN1, alleTix.EFLEXMOTO_PLUS_GEN1, alleTix.EFLEXMOTO_PRO_GEN1 };
 
         public TuneFileHandler(Form1 parentForm)
         {
@@ -114,10 +114,10 @@ namespace MapInterface.Classes
         {
             //Create new objects for loading
             Settings newSettings = new Settings(_parent, null);
-            FuelMap newFmPro = new FuelMap(_parent, 11, 11, 0, 255, 0, 255, 0, 255, null);
-            FuelMap newFmPlus = new FuelMap(_parent, 1, 11, 0, 255, 0, 255, 0, 255, null);
-            CompMap newCm = new CompMap(_parent, 11, 0, 255, 0, 255, false);
-            CompMap newCmE = new CompMap(_parent, 11, 0, 100, 0, 255, true);
+            FuelMap newFmPro = new FuelMap(_parent, Settings.SIZE_MAP_LOAD, Settings.SIZE_MAP_RPM, 0, 255, 0, 255, 0, 255, null);
+            FuelMap newFmPlus = new FuelMap(_parent, 1, Settings.SIZE_MAP_RPM, 0, 255, 0, 255, 0, 255, null);
+            CompMap newCm = new CompMap(_parent, Settings.SIZE_COMP_SCALE, 0, 255, 0, 255, false);
+            CompMap newCmE = new CompMap(_parent, Settings.SIZE_COMP_ETHANOL_SCALE, 0, 100, 0, 255, true);
             StartupMap newStMap = new StartupMap(_parent, 0, 255, 0, 60, 0, 200, Settings._HOLD_TIMES, Settings._DECAY_TIMES);
             CrankMap newCranking = new CrankMap(_parent, 0, 255, 0, 50, Settings._CRANK_PULSES);
             CrankMap newCrankHold = new CrankMap(_parent, 0, 255, 0, 100, Settings._CRANK_HOLD_PULSES);
@@ -156,7 +156,7 @@ namespace MapInterface.Classes
                     }
 
                     //Device checking
-                    int _device = -1;
+                    int _device = Settings.Default_DeviceId;
                     var _id_device = _tune.Element("deviceId");
                     if (_id_device != null) 
                     {
@@ -169,12 +169,12 @@ namespace MapInterface.Classes
                             }
                             else if (_parent.BtConnected())
                             {
-                                if ((_device == 50 || _device == 150) && (_parent.Settings.DeviceId == 100 || _parent.Settings.DeviceId == 200))
+                                if ((_device == alleTix.EFLEXPLUS_GEN1 || _device == alleTix.EFLEXMOTO_PLUS_GEN1) && (_parent.Settings.DeviceId == alleTix.EFLEXPRO_GEN1 || _parent.Settings.DeviceId == alleTix.EFLEXMOTO_PRO_GEN1))
                                 {
                                     MessageBox.Show("Project file device version is different than connected device version!", "Error", MessageBoxButtons.OK);
                                     return OpenResult.Failed;
                                 }
-                                else if ((_device == 100 || _device == 200) && (_parent.Settings.DeviceId == 50 || _parent.Settings.DeviceId == 150))
+                                else if ((_device == alleTix.EFLEXPRO_GEN1 || _device == alleTix.EFLEXMOTO_PRO_GEN1) && (_parent.Settings.DeviceId == alleTix.EFLEXPLUS_GEN1 || _parent.Settings.DeviceId == alleTix.EFLEXMOTO_PLUS_GEN1))
                                 {
                                     MessageBox.Show("Project file device version is different than connected device version!", "Error", MessageBoxButtons.OK);
                                     return OpenResult.Failed;
@@ -192,7 +192,7 @@ namespace MapInterface.Classes
                     }
                     else if (_version == "1.00") //version 1.00 didn't have deviceId element in its file
                     {
-                        _device = 100; //guess standard version for 1.00
+                        _device = alleTix.EFLEXPRO_GEN1; //guess standard version for 1.00
                     }
                     else
                     {
@@ -348,7 +348,7 @@ namespace MapInterface.Classes
 
                     //Fuel map Pro
                     if (_list_rows_fuelMapPro == null) return OpenResult.Failed;
-                    if (_list_rows_fuelMapPro.Count() != 11) return OpenResult.Failed;
+                    if (_list_rows_fuelMapPro.Count() != Settings.SIZE_MAP_LOAD) return OpenResult.Failed;
 
                     foreach (XElement row in _list_rows_fuelMapPro)
                     {
@@ -436,7 +436,7 @@ namespace MapInterface.Classes
 
                     //Startup map
                     if (_list_rows_startupMap == null) return OpenResult.Failed;
-                    if (_list_rows_startupMap.Count() != 10) return OpenResult.Failed;
+                    if (_list_rows_startupMap.Count() != Settings.SIZE_STARTUP_TEMP) return OpenResult.Failed;
 
                     foreach (XElement row in _list_rows_startupMap)
                     {
@@ -475,7 +475,7 @@ namespace MapInterface.Classes
 
                     //Cranking map
                     if (_list_rows_crankMap == null) return OpenResult.Failed;
-                    if (_list_rows_crankMap.Count() != 10) return OpenResult.Failed;
+                    if (_list_rows_crankMap.Count() != Settings.SIZE_STARTUP_TEMP) return OpenResult.Failed;
 
                     foreach (XElement row in _list_rows_crankMap)
                     {
@@ -492,7 +492,7 @@ namespace MapInterface.Classes
 
                     //Cranking hold map
                     if (_list_rows_crankHoldMap == null) return OpenResult.Failed;
-                    if (_list_rows_crankHoldMap.Count() != 10) return OpenResult.Failed;
+                    if (_list_rows_crankHoldMap.Count() != Settings.SIZE_STARTUP_TEMP) return OpenResult.Failed;
 
                     foreach (XElement row in _list_rows_crankHoldMap)
                     {
@@ -598,7 +598,7 @@ namespace MapInterface.Classes
 
                     //Data visual slots
                     if (_list_dataVisualSlots == null) return OpenResult.Failed;
-                    if (_list_dataVisualSlots.Count() != 7) return OpenResult.Failed;
+                    if (_list_dataVisualSlots.Count() != Settings.NUM_DATA_VISUAL_SLOTS) return OpenResult.Failed;
                     newSettings.ParseDataVisualSlot(_list_dataVisualSlots);
 
                     // Information comes here
@@ -649,50 +649,50 @@ namespace MapInterface.Classes
                 _parent.FuelMapPlus.SetMapValue(0, x, newFmPlus.GetMapValue(0, x));
             }
 
-            int[] _scaleXvaluesPro = new int[11];
-            for (int i = 0; i < 11; i++)
+            int[] _scaleXvaluesPro = new int[Settings.SIZE_MAP_RPM];
+            for (int i = 0; i < Settings.SIZE_MAP_RPM; i++)
             {
                 _scaleXvaluesPro[i] = newFmPro.GetScaleXRawValue(i);
             }
 
             _parent.FuelMapPro.SetScaleX(_scaleXvaluesPro, false);
 
-            int[] _scaleXvaluesPlus = new int[11];
-            for (int i = 0; i < 11; i++)
+            int[] _scaleXvaluesPlus = new int[Settings.SIZE_MAP_RPM];
+            for (int i = 0; i < Settings.SIZE_MAP_RPM; i++)
             {
                 _scaleXvaluesPlus[i] = newFmPlus.GetScaleXRawValue(i);
             }
 
             _parent.FuelMapPlus.SetScaleX(_scaleXvaluesPlus, false);
 
-            int[] _scaleYvalues = new int[11];
-            for (int i = 0; i < 11; i++)
+            int[] _scaleYvalues = new int[Settings.SIZE_MAP_LOAD];
+            for (int i = 0; i < Settings.SIZE_MAP_LOAD; i++)
             {
                 _scaleYvalues[i] = newFmPro.GetScaleYRawValue(i);
             }
 
             _parent.FuelMapPro.SetScaleY(_scaleYvalues, false);
 
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < Settings.SIZE_COMP_SCALE; i++)
             {
                 _parent.CompMap.SetMapValue(i, newCm.GetMapValue(i));
             }
 
-            int[] _cmScaleValues = new int[11];
-            for (int i = 0; i < 11; i++)
+            int[] _cmScaleValues = new int[Settings.SIZE_COMP_SCALE];
+            for (int i = 0; i < Settings.SIZE_COMP_SCALE; i++)
             {
                 _cmScaleValues[i] = newCm.GetScaleRawValue(i);
             }
 
             _parent.CompMap.SetScale(_cmScaleValues, false);
 
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < Settings.SIZE_COMP_ETHANOL_SCALE; i++)
             {
                 _parent.CompMapEthanol.SetMapValue(i, newCmE.GetMapValue(i));
             }
 
-            int[] _cmScaleValuesEthanol = new int[11];
-            for (int i = 0; i < 11; i++)
+            int[] _cmScaleValuesEthanol = new int[Settings.SIZE_COMP_ETHANOL_SCALE];
+            for (int i = 0; i < Settings.SIZE_COMP_ETHANOL_SCALE; i++)
             {
                 _cmScaleValuesEthanol[i] = newCmE.GetScaleRawValue(i);
             }
@@ -813,7 +813,7 @@ namespace MapInterface.Classes
             if (_updateVersion) //allow device id adding? unknowns from 1.00->1.05 (1.05 removed all unknowns already)
             {
                 int _deviceId = _parent.Settings.DeviceId;
-                if (_deviceId == -1) _deviceId = 100; 
+                if (_deviceId == Settings.Default_DeviceId) _deviceId = alleTix.EFLEXPRO_GEN1; 
                 XElement _id_device = new XElement("deviceId");
                 _id_device.SetValue(_deviceId);
                 _tune.Add(_id_device);
@@ -1114,7 +1114,7 @@ namespace MapInterface.Classes
 
             var _logging = new XElement("logging");
             _tune.Add(_logging);
-            int _loggingChannels = _updateVersion ? 22 : 11; //handle old v1.00-1.05 data channel amount
+            int _loggingChannels = _updateVersion ? Settings.NUM_DATA_CHANNELS : 11; //handle old v1.00-1.05 data channel amount
             for (int i = 0; i < _loggingChannels; i++)
             {
                 var _dataChannel = new XElement("dataChannel");
@@ -1234,7 +1234,7 @@ namespace MapInterface.Classes
             XElement _id_visualSlots = new XElement("visualSlotDataChannels");
             _guiSettings.Add(_id_visualSlots);
 
-            for (int i = 0; i < 7; i++)
+            for (int i = 0; i < Settings.NUM_DATA_VISUAL_SLOTS; i++)
             {
                 XElement _slot = new XElement("slot");
                 _slot.SetAttributeValue("id", (i + 1).ToString());
