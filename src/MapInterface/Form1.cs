@@ -3082,7 +3082,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    var celsiusValue = (int)StartupMap.GetScaleYRawValue(i);
+                    var celsiusValue = StartupMap.GetScaleYRawValue(i);
                     var fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_startupMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -3132,7 +3132,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    int celsiusValue = (int)StartupMap.GetScaleYRawValue(i);
+                    int celsiusValue = StartupMap.GetScaleYRawValue(i);
                     int fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_startupHoldMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -3173,7 +3173,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    int celsiusValue = (int)StartupMap.GetScaleYRawValue(i);
+                    int celsiusValue = StartupMap.GetScaleYRawValue(i);
                     int fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_startupDecayMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -3214,7 +3214,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    int celsiusValue = (int)CrankMap.GetScaleYRawValue(i);
+                    int celsiusValue = CrankMap.GetScaleYRawValue(i);
                     int fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_crankMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -3264,7 +3264,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    int celsiusValue = (int)CrankMap.GetScaleYRawValue(i);
+                    int celsiusValue = CrankMap.GetScaleYRawValue(i);
                     int fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_crankPulseMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -3305,7 +3305,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    int celsiusValue = (int)CrankHoldMap.GetScaleYRawValue(i);
+                    int celsiusValue = CrankHoldMap.GetScaleYRawValue(i);
                     int fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_crankHoldMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -3355,7 +3355,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    int celsiusValue = (int)CrankHoldMap.GetScaleYRawValue(i);
+                    int celsiusValue = CrankHoldMap.GetScaleYRawValue(i);
                     int fahrenValue = temperatureConverter.CelsiusToFahrenheit(celsiusValue);
                     dataGridView_crankHoldPulseMap.Rows[i].HeaderCell.Value = fahrenValue.ToString();
                 }
@@ -4066,7 +4066,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    StartupMap.SetMapValue(e.RowIndex, e.ColumnIndex, (byte) value);
+                    StartupMap.SetMapValue(e.RowIndex, e.ColumnIndex, value);
                     StartupMap.UpdateMapColors(dataGridView_startupMap);
 
                     Render3D();
@@ -4111,7 +4111,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    StartupMap.SetStartupHoldMapValue(e.RowIndex, (byte) value);
+                    StartupMap.SetStartupHoldMapValue(e.RowIndex, value);
                     StartupMap.UpdateStartupHoldMapColors(dataGridView_startupHoldMap);
 
                     _tuneFileHandler.SetEdited();
@@ -4155,7 +4155,7 @@ namespace MapInterface
                 }
                 else
                 {
-                    StartupMap.SetStartupDecayMapValue(e.RowIndex, (byte) value);
+                    StartupMap.SetStartupDecayMapValue(e.RowIndex, value);
                     StartupMap.UpdateStartupDecayMapColors(dataGridView_startupDecayMap);
 
                     _tuneFileHandler.SetEdited();
@@ -4202,7 +4202,7 @@ namespace MapInterface
                     return;
                 }
 
-                CrankMap.SetMapValue(e.RowIndex, e.ColumnIndex, (byte)userEnteredInt);
+                CrankMap.SetMapValue(e.RowIndex, e.ColumnIndex, userEnteredInt);
                 CrankMap.UpdateMapColors(dataGridView_crankMap);
                 Render3D();
                 _tuneFileHandler.SetEdited();
@@ -4241,7 +4241,7 @@ namespace MapInterface
                     return;
                 }
 
-                CrankHoldMap.SetMapValue(e.RowIndex, e.ColumnIndex, (byte)userEnteredInt);
+                CrankHoldMap.SetMapValue(e.RowIndex, e.ColumnIndex, userEnteredInt);
                 CrankHoldMap.UpdateMapColors(dataGridView_crankHoldMap);
                 Render3D();
                 _tuneFileHandler.SetEdited();
@@ -6697,7 +6697,7 @@ namespace MapInterface
                     trackBar_deadTime.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
                         trackBar_deadTime.ValueChanged -= new EventHandler(trackBar_deadTime_ValueChanged);
-                        trackBar_deadTime.Value = (int)data[3];
+                        trackBar_deadTime.Value = data[3];
                         trackBar_deadTime.ValueChanged += new EventHandler(trackBar_deadTime_ValueChanged);
                         RefreshInjectorDeadTime();
                     });
@@ -6901,7 +6901,7 @@ namespace MapInterface
             {
                 if (data.Length == 4)
                 {
-                    int ain = (int)data[3];
+                    int ain = data[3];
                     var analogInput = AnalogInputs.SingleOrDefault(x => x.GetId() == ain);
                     if (analogInput != null)
                     {
@@ -6922,7 +6922,7 @@ namespace MapInterface
             {
                 if (data.Length == 4)
                 {
-                    int ain = (int)data[3];
+                    int ain = data[3];
                     var analogInput = AnalogInputs.SingleOrDefault(x => x.GetId() == ain);
                     if (analogInput != null)
                     {
@@ -7761,7 +7761,7 @@ namespace MapInterface
         {
             int adjust = (Settings.Injector_dead_time_adjust - 30) * 10;
             int deadTime = Settings.Default_Injector_Dead_Time + adjust;
-            double deadTimeMs = (float)deadTime / 1000d;
+            double deadTimeMs = deadTime / 1000d;
 
             label_deadTime.Text = deadTimeMs.ToString("0.000").Replace(',', '.') + " ms";
         }
@@ -7854,7 +7854,7 @@ namespace MapInterface
                     return;
                 }
 
-                CrankMap.SetCrankPulseMapValue(e.RowIndex, (byte)result, null);
+                CrankMap.SetCrankPulseMapValue(e.RowIndex, result, null);
                 CrankMap.UpdateCrankPulseMapColors(dataGridView_crankPulseMap);
                 _tuneFileHandler.SetEdited();
 
@@ -7897,7 +7897,7 @@ namespace MapInterface
                     return;
                 }
 
-                CrankHoldMap.SetCrankPulseMapValue(e.RowIndex, (byte)result, null);
+                CrankHoldMap.SetCrankPulseMapValue(e.RowIndex, result, null);
                 CrankHoldMap.UpdateCrankPulseMapColors(dataGridView_crankHoldPulseMap);
                 _tuneFileHandler.SetEdited();
 

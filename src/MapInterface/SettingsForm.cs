@@ -357,7 +357,7 @@ namespace MapInterface {
 
 
             // Init gauge for the viewing purpose in visual tab
-            _gauge = new Gauge(0, 100, 10, 1.0, 1.0, "0", 0, false, (TemperatureConverter)null);
+            _gauge = new Gauge(0, 100, 10, 1.0, 1.0, "0", 0, false, null);
 
         
             // 3D map settings
@@ -942,8 +942,8 @@ namespace MapInterface {
 
             // Scale down the values of the first channel
             if (ch == 0) {
-                minimum = (int)Math.Floor(((double)minimum) * 0.01);
-                maximum = (int)Math.Ceiling(((double)maximum) * 0.01);
+                minimum = (int)Math.Floor(minimum * 0.01);
+                maximum = (int)Math.Ceiling(maximum * 0.01);
             }
 
             int maxPossible = channel.GetRawMaxValue();

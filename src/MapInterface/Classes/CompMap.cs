@@ -49,7 +49,7 @@ namespace MapInterface.Classes
             byte index;
             for (index = 0; index < _size; index++)
             {
-                _scale[index] = (byte)Mapper.MapInt(index, 0, _size - 1, _scaleMinAllowedValue, _scaleMaxAllowedValue);
+                _scale[index] = Mapper.MapInt(index, 0, _size - 1, _scaleMinAllowedValue, _scaleMaxAllowedValue);
             }
 
             for (index = 0; index < _size; index++)

@@ -647,7 +647,7 @@ namespace MapInterface.Classes
                         points[1].Y = (int)((p.EndPoints[1].GetY() * -1.0) + oy);
 
                         aPen.Color = p.Color;
-                        aPen.Width = (float)p.Width;
+                        aPen.Width = p.Width;
 
                         g.DrawLine(aPen, points[0], points[1]);
                     }

@@ -47,7 +47,7 @@ namespace MapInterface.Classes
         {
             for (int i = _mapSizeY - 1; i >= 0; --i)
             {
-                _scaleY[i] = (byte)Mapper.MapInt(i, 0, (_mapSizeY - 1), 250, 0);
+                _scaleY[i] = Mapper.MapInt(i, 0, (_mapSizeY - 1), 250, 0);
                 if (i == 0) _scaleY[i] = 255;
             }
             for (int i = 0; i < _mapSizeX; i++)

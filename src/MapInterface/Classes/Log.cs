@@ -1742,14 +1742,14 @@ namespace MapInterface.Classes
 
 
             // Draw vertical separator lines on the bottom of the drawing area
-            float tickDrawYStart = (float)(canvas.Height - _TICK_MARK_LENGTH_LONG);
-            float tickDrawYStart2 = (float)(canvas.Height - _TICK_MARK_LENGTH_SHORT);
+            float tickDrawYStart = canvas.Height - _TICK_MARK_LENGTH_LONG;
+            float tickDrawYStart2 = canvas.Height - _TICK_MARK_LENGTH_SHORT;
 
-            float tickDrawYEnd = (float)(canvas.Height - _TIMESCALE_HEIGHT);
-            float tickDrawYEnd2 = (float)(canvas.Height - 1);
+            float tickDrawYEnd = canvas.Height - _TIMESCALE_HEIGHT;
+            float tickDrawYEnd2 = canvas.Height - 1;
 
-            float pixValuesLong = (float)(canvas.Width - 1) / 4.0f;
-            float pixValuesShort = (float)(canvas.Width - 1) / 12.0f;
+            float pixValuesLong = (canvas.Width - 1) / 4.0f;
+            float pixValuesShort = (canvas.Width - 1) / 12.0f;
 
             for (int i = 0; i < 5; i++)
             {
@@ -2306,7 +2306,7 @@ namespace MapInterface.Classes
                     // Dont't touch time
                     if (smoothedChannels[ii] == true)
                     {
-                        values[ii] = (int)Math.Round((float)values[ii] / (float)count, 0, MidpointRounding.ToEven);
+                        values[ii] = (int)Math.Round((float)values[ii] / count, 0, MidpointRounding.ToEven);
                     }
                 }
 

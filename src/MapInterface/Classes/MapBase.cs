@@ -196,7 +196,7 @@ namespace MapInterface.Classes
                                 
                                 for (int newMapCol = 0; newMapCol < _mapSizeX; newMapCol++)
                                 {
-                                    newMap[newValRow, newMapCol] = (int) Mapper.MapInt(nv, _scaleY[scaleRow - 1], _scaleY[scaleRow], _map[scaleRow - 1, newMapCol], _map[scaleRow, newMapCol]);         
+                                    newMap[newValRow, newMapCol] = Mapper.MapInt(nv, _scaleY[scaleRow - 1], _scaleY[scaleRow], _map[scaleRow - 1, newMapCol], _map[scaleRow, newMapCol]);         
                                 }
                             }
                             newValIsDone = true;
@@ -284,7 +284,7 @@ namespace MapInterface.Classes
                                 
                                 for (int newMapRow = 0; newMapRow < _mapSizeY; newMapRow++)
                                 {
-                                    newMap[newMapRow, newValCol] = (int) Mapper.MapInt(nv, _scaleX[scaleCol - 1], _scaleX[scaleCol], _map[newMapRow, scaleCol - 1], _map[newMapRow, scaleCol]);
+                                    newMap[newMapRow, newValCol] = Mapper.MapInt(nv, _scaleX[scaleCol - 1], _scaleX[scaleCol], _map[newMapRow, scaleCol - 1], _map[newMapRow, scaleCol]);
                                 }
                             }
                             newValIsDone = true;
@@ -472,12 +472,12 @@ namespace MapInterface.Classes
                     int yMin = _scaleY[rowMin];
                     int yMax = _scaleY[rowMax];
                     int yVal = _scaleY[row];
-                    int v1 = (int) Mapper.MapInt(yVal, yMin, yMax, topLeft, bottomLeft);
-                    int v2 = (int) Mapper.MapInt(yVal, yMin, yMax, topRight, bottomRight);
+                    int v1 = Mapper.MapInt(yVal, yMin, yMax, topLeft, bottomLeft);
+                    int v2 = Mapper.MapInt(yVal, yMin, yMax, topRight, bottomRight);
                     int xMin = _scaleX[colMin];
                     int xMax = _scaleX[colMax];
                     int xVal = _scaleX[col];
-                    int val = (int) Mapper.MapInt(xVal, xMin, xMax, v1, v2);
+                    int val = Mapper.MapInt(xVal, xMin, xMax, v1, v2);
                     _map[row, col] = val;
                 }
             }

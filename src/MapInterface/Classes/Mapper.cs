@@ -78,7 +78,7 @@ namespace MapInterface.Classes
                 return Color.Black;
             }
 
-            var upValue = (int) Math.Round((float)(value - minValue) / (float)upDivider * 255.0f, 0, MidpointRounding.ToEven);
+            var upValue = (int) Math.Round((float)(value - minValue) / upDivider * 255.0f, 0, MidpointRounding.ToEven);
 
             int r;
             int g;

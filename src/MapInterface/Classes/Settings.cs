@@ -49,7 +49,7 @@ namespace MapInterface.Classes
         public static readonly Color Default_Color_log_scatter_tickLines = Color.DimGray;
         public static readonly Color Default_Color_log_scatter_borders = Color.DimGray;
         public static readonly int[] Default_DataVisualSlot_DataChannels = new int[] { 0, 1, 2, 3, 4, 6, 7 };
-        public static byte Default_RPM_mode = (byte)RPM_MODE_1;
+        public static byte Default_RPM_mode = RPM_MODE_1;
         public static int Default_DeviceId = -1;
 
         public enum eDataChannels
@@ -221,7 +221,7 @@ namespace MapInterface.Classes
             CarUsedFuel = "";
             Author = "";
             Company = "";
-            RPM_mode = (byte)RPM_MODE_1;
+            RPM_mode = RPM_MODE_1;
             if (!isConnected)
             {
                 DeviceId = Default_DeviceId;

@@ -447,7 +447,7 @@ namespace MapInterface.Classes
 
                         for (int i = 0; i < newStMap.GetMapSizeX(); i++)
                         {
-                            newStMap.SetMapValue(rowInt, i, (byte)valueList.ElementAt(i));
+                            newStMap.SetMapValue(rowInt, i, valueList.ElementAt(i));
                         }
                     }
 
@@ -459,7 +459,7 @@ namespace MapInterface.Classes
 
                     for (int i = 0; i < newStMap.GetMapSizeY(); i++)
                     {
-                        newStMap.SetStartupHoldMapValue(i, (byte)_valueList.ElementAt(i));
+                        newStMap.SetStartupHoldMapValue(i, _valueList.ElementAt(i));
                     }
 
                     //Start decay times
@@ -470,7 +470,7 @@ namespace MapInterface.Classes
 
                     for (int i = 0; i < newStMap.GetMapSizeY(); i++)
                     {
-                        newStMap.SetStartupDecayMapValue(i, (byte)_valueList.ElementAt(i));
+                        newStMap.SetStartupDecayMapValue(i, _valueList.ElementAt(i));
                     }
 
                     //Cranking map
@@ -486,7 +486,7 @@ namespace MapInterface.Classes
 
                         for (int i = 0; i < newCranking.GetMapSizeX(); i++)
                         {
-                            newCranking.SetMapValue(rowInt, i, (byte)valueList.ElementAt(i));
+                            newCranking.SetMapValue(rowInt, i, valueList.ElementAt(i));
                         }
                     }
 
@@ -503,7 +503,7 @@ namespace MapInterface.Classes
 
                         for (int i = 0; i < newCrankHold.GetMapSizeX(); i++)
                         {
-                            newCrankHold.SetMapValue(rowInt, i, (byte)valueList.ElementAt(i));
+                            newCrankHold.SetMapValue(rowInt, i, valueList.ElementAt(i));
                         }
                     }
 
@@ -515,7 +515,7 @@ namespace MapInterface.Classes
 
                     for (int i = 0; i < newCranking.GetMapSizeY(); i++)
                     {
-                        newCranking.SetCrankPulseMapValue(i, (byte)_valueList.ElementAt(i));
+                        newCranking.SetCrankPulseMapValue(i, _valueList.ElementAt(i));
                     }
 
                     //Crank hold pulses
@@ -526,7 +526,7 @@ namespace MapInterface.Classes
 
                     for (int i = 0; i < newCrankHold.GetMapSizeY(); i++)
                     {
-                        newCrankHold.SetCrankPulseMapValue(i, (byte)_valueList.ElementAt(i));
+                        newCrankHold.SetCrankPulseMapValue(i, _valueList.ElementAt(i));
                     }
 
                     //Logging
