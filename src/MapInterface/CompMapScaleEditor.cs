@@ -34,8 +34,7 @@ namespace MapInterface
                 currentControl.Minimum = i;
                 currentControl.Maximum = 255 - (10 - i);
 				
-                TextBox currentTextBox = GetTextBox(i);
-                currentTextBox.Text = _compMap.GetScaleSensorValue(i);
+                GetTextBox(i).Text = _compMap.GetScaleSensorValue(i);
             }
             _propagate = true;
 
@@ -54,18 +53,12 @@ namespace MapInterface
 
         NumericUpDown GetControl(int controlNumber)
         {
-            string controlName = string.Format("numericUpDown_scale_{0}",
-                controlNumber.ToString());
-
-            return (NumericUpDown)Controls[controlName];
+            return (NumericUpDown)Controls[string.Format("numericUpDown_scale_{0}", controlNumber.ToString())];
         }
 
         TextBox GetTextBox(int controlNumber)
         {
-            string controlName = string.Format("textBox_real_{0}",
-                controlNumber.ToString());
-					
-            return (TextBox)Controls[controlName];
+            return (TextBox)Controls[string.Format("textBox_real_{0}", controlNumber.ToString())];
         }
 
         private void ValidateValue(NumericUpDown currentControl)
@@ -74,9 +67,7 @@ namespace MapInterface
 
             scaleTable[index] = (byte)currentControl.Value;
             UpdateChart();
-            TextBox currentTextBox = GetTextBox(index);
-            int methodField = scaleTable[index];
-            currentTextBox.Text = _compMap.ConvertRawToSensorValueString(methodField);
+            GetTextBox(index).Text = _compMap.ConvertRawToSensorValueString(scaleTable[index]);
         }
 
         private void PropagateChangeUp(NumericUpDown currentControl)
@@ -115,10 +106,7 @@ namespace MapInterface
 
         int CalculateScaleStep(NumericUpDown low, NumericUpDown high)
         {
-            int lowValue = (int)low.Value;
-            int highValue = (int)high.Value;
-
-            return (highValue - lowValue) / (_sizeScale - 1);
+            return ((int)high.Value - (int)low.Value) / (_sizeScale - 1);
         }
 
         private void NumericUpDown_scale_0_ValueChanged(object sender, EventArgs e)

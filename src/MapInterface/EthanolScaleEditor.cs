@@ -42,8 +42,7 @@ namespace MapInterface
 
         private NumericUpDown GetControl(int controlNumber)
         {
-            string controlName = $"numericUpDown_scale_{controlNumber}";
-            return (NumericUpDown) Controls[controlName];
+            return (NumericUpDown) Controls[$"numericUpDown_scale_{controlNumber}"];
         }
 
         private void ValidateValue(NumericUpDown currentControl)
@@ -88,8 +87,7 @@ namespace MapInterface
 
         private int CalculateScaleStep(NumericUpDown low, NumericUpDown high)
         {
-            int start = (int)low.Value;
-            return ((int)high.Value - start) / (_sizeScale - 1);
+            return ((int)high.Value - (int)low.Value) / (_sizeScale - 1);
         }
 
         private void NumericUpDown_scale_0_ValueChanged(object sender, EventArgs e)

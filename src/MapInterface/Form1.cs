@@ -120,8 +120,7 @@ namespace MapInterface
             Settings = new Classes.Settings(this, null);
             SettingsRuntime = new Classes.SettingsRuntime();
 
-            Classes.SensorFileHandler sfh = new Classes.SensorFileHandler(null);
-            Sensors = sfh.LoadSensors();
+            Sensors = new Classes.SensorFileHandler(null).LoadSensors();
             AnalogInputs = new Classes.AnalogInput[Classes.Settings.NUM_ANALOG_INPUTS];
             AnalogInputs[0] = new Classes.AnalogInput(1, 0, null);
             AnalogInputs[1] = new Classes.AnalogInput(2, 0, null);
@@ -590,9 +589,7 @@ namespace MapInterface
         #region private void ContextMenuStrip_startupMap_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         private void ContextMenuStrip_startupMap_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string toolStripName = e.ClickedItem.Name;
-
-            switch (toolStripName)
+            switch (e.ClickedItem.Name)
             {
                 case "toolStripMenuItem_startupMap_setValue":
                 {
@@ -860,9 +857,7 @@ namespace MapInterface
         #region private void ContextMenuStrip_crankMap_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         private void ContextMenuStrip_crankMap_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string toolStripName = e.ClickedItem.Name;
-
-            switch (toolStripName)
+            switch (e.ClickedItem.Name)
             {
                 case "toolStripMenuItem_crankMap_setValue":
                 {
@@ -1161,9 +1156,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_set = crankHoldMapValueEditor_set.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_set == DialogResult.OK )
+                    if ( crankHoldMapValueEditor_set.ShowDialog() == DialogResult.OK )
                     {
                         var crankHoldNewValue = (int)crankHoldMapValueEditor_set.editedValue;
 
@@ -1209,9 +1202,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_change = crankHoldMapValueEditor_change.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_change == DialogResult.OK )
+                    if ( crankHoldMapValueEditor_change.ShowDialog() == DialogResult.OK )
                     {
                         var value = (int)crankHoldMapValueEditor_change.editedValue;
 
@@ -1272,9 +1263,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_multiply = crankHoldMapValueEditor_multiply.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_multiply == DialogResult.OK )
+                    if ( crankHoldMapValueEditor_multiply.ShowDialog() == DialogResult.OK )
                     {
                         var multiplyValue = crankHoldMapValueEditor_multiply.editedValue;
 
@@ -1557,9 +1546,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_set = startupHoldTimesValueEditor_set.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_set == DialogResult.OK )
+                    if ( startupHoldTimesValueEditor_set.ShowDialog() == DialogResult.OK )
                     {
                         var startupHoldTimesNewValue = (int)startupHoldTimesValueEditor_set.editedValue;
 
@@ -1602,9 +1589,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_startupHoldTimesValueEditor_change = startupHoldTimesValueEditor_change.ShowDialog();
-
-                    if ( rs_startupHoldTimesValueEditor_change == DialogResult.OK )
+                    if ( startupHoldTimesValueEditor_change.ShowDialog() == DialogResult.OK )
                     {
                         var value = (int)startupHoldTimesValueEditor_change.editedValue;
 
@@ -1663,9 +1648,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_multiply = startupHoldTimesValueEditor_multiply.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_multiply == DialogResult.OK )
+                    if ( startupHoldTimesValueEditor_multiply.ShowDialog() == DialogResult.OK )
                     {
                         var multiplyValue = startupHoldTimesValueEditor_multiply.editedValue;
 
@@ -1831,9 +1814,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_set = startupDecayTimesValueEditor_set.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_set == DialogResult.OK )
+                    if ( startupDecayTimesValueEditor_set.ShowDialog() == DialogResult.OK )
                     {
                         var startupDecayTimesNewValue = (int)startupDecayTimesValueEditor_set.editedValue;
 
@@ -1876,9 +1857,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_startupDecayTimesValueEditor_change = startupDecayTimesValueEditor_change.ShowDialog();
-
-                    if ( rs_startupDecayTimesValueEditor_change == DialogResult.OK )
+                    if ( startupDecayTimesValueEditor_change.ShowDialog() == DialogResult.OK )
                     {
                         var value = (int)startupDecayTimesValueEditor_change.editedValue;
 
@@ -1937,9 +1916,7 @@ namespace MapInterface
                             Size = new Size( 192, 115 )
                         };
 
-                    var rs_crankHoldMapValueEditor_multiply = startupDecayTimesValueEditor_multiply.ShowDialog();
-
-                    if ( rs_crankHoldMapValueEditor_multiply == DialogResult.OK )
+                    if ( startupDecayTimesValueEditor_multiply.ShowDialog() == DialogResult.OK )
                     {
                         var multiplyValue = startupDecayTimesValueEditor_multiply.editedValue;
 
@@ -2414,9 +2391,7 @@ namespace MapInterface
         private void DataGridView_compMap_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             var compMapScaleEditor = new CompMapScaleEditor(CompMap);
-            var result = compMapScaleEditor.ShowDialog();
-
-            if (result != DialogResult.OK)
+            if (compMapScaleEditor.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -2452,9 +2427,7 @@ namespace MapInterface
         private void DataGridView_compMapEthanol_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             var ethanolScaleEditor = new EthanolScaleEditor(CompMapEthanol);
-            var result = ethanolScaleEditor.ShowDialog();
-
-            if (result != DialogResult.OK)
+            if (ethanolScaleEditor.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -4268,9 +4241,8 @@ namespace MapInterface
                 dataGridView_fuelMap.CellValueChanged -= DataGridView_fuelMap_CellValueChanged;
                 foreach (DataGridViewTextBoxCell selectedCell in selectedCells)
                 {
-                    if (int.TryParse(selectedCell.Value.ToString(), out int userEnteredInt))
+                    if (int.TryParse(selectedCell.Value.ToString(), out int value))
                     {
-                        var value = userEnteredInt;
                         if (value > FuelMap.GetMapMaxAllowedValue())
                             value = FuelMap.GetMapMaxAllowedValue();
 
@@ -5370,11 +5342,9 @@ namespace MapInterface
 
         private void SensorEditorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form sensorEditorForm = new SensorEditor(this);
-            sensorEditorForm.ShowDialog();
+            new SensorEditor(this).ShowDialog();
 
-            SensorFileHandler sensorFileManager = new SensorFileHandler(null);
-            Sensors = sensorFileManager.LoadSensors();
+            Sensors = new SensorFileHandler(null).LoadSensors();
 
             Sensor sensor1 = Sensors.SingleOrDefault(x => x.GetFilename() == Settings.Analog_in_1_sensor_filename);
             Sensor sensor2 = Sensors.SingleOrDefault(x => x.GetFilename() == Settings.Analog_in_2_sensor_filename);
@@ -5532,8 +5502,7 @@ namespace MapInterface
 
         private async void SendDeadTime()
         {
-            byte deadTimeByteValue = (byte)trackBar_deadTime.Value;
-            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_INJECTOR_DEAD_TIME_ADJUST, 0x01, deadTimeByteValue });
+            await _btConnection.WriteDataAsync(new byte[] { alleTix.SET, alleTix.CODE_INJECTOR_DEAD_TIME_ADJUST, 0x01, (byte)trackBar_deadTime.Value });
         }
 
         private async void LoadDeadTime()
@@ -6105,9 +6074,7 @@ namespace MapInterface
 
                 foreach (DataGridViewTextBoxCell cell in selectedCells)
                 {
-                    int value;
-                    bool parseResult = int.TryParse(cell.Value.ToString(), out value);
-                    if (parseResult == true)
+                    if (int.TryParse(cell.Value.ToString(), out int value))
                     {
                         if (e.KeyChar == '+')
                         {
@@ -6233,9 +6200,7 @@ namespace MapInterface
 
                     foreach (DataGridViewTextBoxCell cell in selectedCells)
                     {
-                        int value;
-                        bool parseResult = int.TryParse(cell.Value.ToString(), out value);
-                        if (parseResult == true)
+                        if (int.TryParse(cell.Value.ToString(), out int value))
                         {
                             int newValue = (int)value;
                             // limit value
@@ -6312,11 +6277,9 @@ namespace MapInterface
             if (SettingsRuntime.UseCelsius == true)
             {
                 // celsius
-                int ctemp_start = gaugeFtempFah.GetValueRaw();
-                int ctemp = gaugeTempFah.GetValueRaw();
                 // transfer to Celsius calibration
-                gaugeFtemp.SetValueRaw(ctemp_start);
-                gaugeTemp.SetValueRaw(ctemp);
+                gaugeFtemp.SetValueRaw(gaugeFtempFah.GetValueRaw());
+                gaugeTemp.SetValueRaw(gaugeTempFah.GetValueRaw());
                 // assign gauge
                 DataChannels[5].SetGauge(gaugeFtemp);
                 DataChannels[6].SetGauge(gaugeTemp);
@@ -6326,11 +6289,9 @@ namespace MapInterface
             else
             {
                 // Fahrenheit
-                int ftemp_start = gaugeFtemp.GetValueRaw();
-                int ftemp = gaugeTemp.GetValueRaw();
                 // transfer to Fahrenheit calibration
-                gaugeFtempFah.SetValueRaw(ftemp_start);
-                gaugeTempFah.SetValueRaw(ftemp);
+                gaugeFtempFah.SetValueRaw(gaugeFtemp.GetValueRaw());
+                gaugeTempFah.SetValueRaw(gaugeTemp.GetValueRaw());
                 // assign gauge
                 DataChannels[5].SetGauge(gaugeFtempFah);
                 DataChannels[6].SetGauge(gaugeTempFah);
@@ -6659,13 +6620,11 @@ namespace MapInterface
             {
                 if (data.Length == 19)
                 {
-                    var age = (ushort)0;
                     var offset = 0;
                     for (var i = 0; i < 8; ++i)
                     {
                         offset = i * 2 + 3;
-                        age = BitConverter.ToUInt16(new byte[] { data[offset + 1], data[offset] }, 0);
-                        _faultAges[i] = age;
+                        _faultAges[i] = BitConverter.ToUInt16(new byte[] { data[offset + 1], data[offset] }, 0);
                     }
                     label_fault_list_stored.Invoke((EventHandler)delegate (object a, EventArgs b)
                     {
@@ -7744,9 +7703,7 @@ namespace MapInterface
 
         private void trackBar_deadTime_ValueChanged(object sender, EventArgs e)
         {
-            int deadTimeAdjust = trackBar_deadTime.Value;
-
-            Settings.Injector_dead_time_adjust = deadTimeAdjust;
+            Settings.Injector_dead_time_adjust = trackBar_deadTime.Value;
 
             if (_btConnection.IsConnected())
             {
@@ -7973,9 +7930,7 @@ namespace MapInterface
         #region Comp Map Ethanol context menu
         private void ContextMenuStrip_compMapEthanol_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string item_name = e.ClickedItem.Name;
-
-            switch (item_name)
+            switch (e.ClickedItem.Name)
             {
                 case "toolStripMenuItem_compMapEthanol_setValue":
 

@@ -480,14 +480,12 @@ namespace MapInterface
 
         private NumericUpDown GetControl(int controlNumber)
         {
-            string controlName = $@"numericUpDown_load_{controlNumber}";
-            return (NumericUpDown)Controls[controlName];
+            return (NumericUpDown)Controls[$@"numericUpDown_load_{controlNumber}"];
         }
 
         private TextBox GetTextBox(int controlNumber)
         {
-            string textBoxName = $@"textBox_load_real_{controlNumber}";
-            return (TextBox)Controls[textBoxName];
+            return (TextBox)Controls[$@"textBox_load_real_{controlNumber}"];
         }
 
         private void ValidateValue(NumericUpDown currentControl)
@@ -526,9 +524,7 @@ namespace MapInterface
 
         private int CalculateLoadStep(NumericUpDown high, NumericUpDown low)
         {
-            var lowVal = (int)low.Value;
-            int totalDiff = (int)high.Value - lowVal;
-            return totalDiff / (_sizeLoad - 1);
+            return ((int)high.Value - (int)low.Value) / (_sizeLoad - 1);
         }
 
         private void NumericUpDown_load_0_ValueChanged(object sender, EventArgs e)

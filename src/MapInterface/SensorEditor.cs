@@ -501,8 +501,7 @@ namespace MapInterface
 
         private static decimal ToDecimal(double value, NumericUpDown control)
         {
-            double limited = Math.Max((double)control.Minimum, Math.Min((double)control.Maximum, value));
-            return (decimal)limited;
+            return (decimal)Math.Max((double)control.Minimum, Math.Min((double)control.Maximum, value));
         }
 
         private void ShowSensor()

@@ -700,8 +700,7 @@ namespace MapInterface {
 
             for (int i = 0; i < checkedListBox_logging.Items.Count; i++) {
                 var item = (LogDataChannelItem)checkedListBox_logging.Items[i];
-                bool isChecked = checkedListBox_logging.GetItemChecked(i);
-                _parentForm.Settings.Logging_DataChannels[item.ArrayIndex] = isChecked;
+                _parentForm.Settings.Logging_DataChannels[item.ArrayIndex] = checkedListBox_logging.GetItemChecked(i);
             }
 
             _parentForm.SettingsRuntime.Log_filterLines = checkBox_log_filterLines.Checked;

@@ -295,8 +295,7 @@ namespace MapInterface.Classes
             }
 
             //Select target service
-            IReadOnlyList<GattDeviceService> services = result.Services;
-            _eFFService = services.SingleOrDefault(x => x.Uuid == TargetService);
+            _eFFService = result.Services.SingleOrDefault(x => x.Uuid == TargetService);
 
             if (_eFFService == null)
             {
@@ -327,8 +326,7 @@ namespace MapInterface.Classes
                 }
 
                 //Select target characteristic
-                IReadOnlyList<GattCharacteristic> characteristics = characteristicResult.Characteristics;
-                _eFFCharacteristic = characteristics.SingleOrDefault(x => x.Uuid == TargetCharacteristic);
+                _eFFCharacteristic = characteristicResult.Characteristics.SingleOrDefault(x => x.Uuid == TargetCharacteristic);
 
                 if (_eFFCharacteristic == null)
                 {

@@ -128,8 +128,7 @@ namespace MapInterface.Classes
             {
                 return valueRaw.ToString();
             }
-            string formatter = ai.GetValueFormatter();
-            return ai.ConvertRawToRealValue(valueRaw).ToString(formatter).Replace(',', '.');
+            return ai.ConvertRawToRealValue(valueRaw).ToString(ai.GetValueFormatter()).Replace(',', '.');
         }
 
         public string GetScaleUnit()

@@ -604,10 +604,7 @@ namespace MapInterface.Classes
             // find mag needed to achieve height/3 in z axis
             var mag2 = (_canvas.Height * 0.30) / (maxValue - minValue);
 
-            var sy = sx;
-            var sz = mag2;
-            var zoom = sx;
-            Scale(sy, sz, zoom);
+            Scale(sx, mag2, sx);
 
             // Rotate
             Rotate();

@@ -86,8 +86,7 @@ namespace MapInterface.Classes
         {
             var sensor = _parent.AnalogInputs.SingleOrDefault(x => x.GetId() == _parent.Settings.FuelMap_analogInput_id);
             if (sensor == null) return rawValue.ToString();
-            String formatter = sensor.GetValueFormatter();
-            return sensor.ConvertRawToRealValue(rawValue).ToString(formatter).Replace(',', '.');
+            return sensor.ConvertRawToRealValue(rawValue).ToString(sensor.GetValueFormatter()).Replace(',', '.');
         }
 
         public String GetLoadUnit()

@@ -280,10 +280,7 @@ namespace MapInterface.Classes {
                 if(fontSize > 11.0f) fontSize = 11.0f;
                 using(var f = new Font(fontFamily, fontSize, FontStyle.Bold)) {
                     if(_analogInput == null) bitmapGraphics.DrawString(unit, f, unitBrush, unitPoint, sFormat);
-                    else {
-                        var unitStr = _analogInput.GetUnit();
-                        bitmapGraphics.DrawString(unitStr, f, unitBrush, unitPoint, sFormat);
-                    }
+                    else bitmapGraphics.DrawString(_analogInput.GetUnit(), f, unitBrush, unitPoint, sFormat);
                 }
                 sFormat.Dispose();
                 fontFamily.Dispose();

@@ -359,10 +359,7 @@ namespace MapInterface.Classes
 
 
                 // All in
-                string oneHeaderString = String.Join(DELIMITER, oneHeader);
-
-
-                writer.WriteLine(oneHeaderString);
+                writer.WriteLine(String.Join(DELIMITER, oneHeader));
                 writer.Flush();
 
                 // Content
@@ -1291,11 +1288,7 @@ namespace MapInterface.Classes
             }
 
 
-            LogLine oneLine = _logLines.ElementAt(_scatterIndexBegin);
-            long time = oneLine.GetTimeStampMilliseconds();
-
-
-            return FormatTimeSeconds(time);
+            return FormatTimeSeconds(_logLines.ElementAt(_scatterIndexBegin).GetTimeStampMilliseconds());
         }
 
         public string GetScatterTimeEnd()
@@ -1306,11 +1299,7 @@ namespace MapInterface.Classes
             }
 
 
-            LogLine oneLine = _logLines.ElementAt(_scatterIndexEnd);
-            long time = oneLine.GetTimeStampMilliseconds();
-
-
-            return FormatTimeSeconds(time);
+            return FormatTimeSeconds(_logLines.ElementAt(_scatterIndexEnd).GetTimeStampMilliseconds());
         }
 
         public void ClearScatterLocation()
@@ -1448,9 +1437,7 @@ namespace MapInterface.Classes
 
             if (_logLines.Count > 0)
             {
-                long totalMillis = _logLines.ElementAt(_indexCenter).GetTimeStampMilliseconds();
-
-                timeText = FormatTimeSeconds(totalMillis);
+                timeText = FormatTimeSeconds(_logLines.ElementAt(_indexCenter).GetTimeStampMilliseconds());
             }
 
 
@@ -1772,8 +1759,7 @@ namespace MapInterface.Classes
 
 
             
-            int time_y = canvas.Height - 5;
-            _graphEngine.DrawText(timeText, _TEXT_COLOR, _FONT_SIZE, _canvasCenterPixelX, time_y, 0f, StringAlignment.Near, StringAlignment.Far, graphics);
+            _graphEngine.DrawText(timeText, _TEXT_COLOR, _FONT_SIZE, _canvasCenterPixelX, canvas.Height - 5, 0f, StringAlignment.Near, StringAlignment.Far, graphics);
 
 
 

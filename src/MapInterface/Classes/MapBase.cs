@@ -49,22 +49,16 @@ namespace MapInterface.Classes
 
                     if (v < midValue)
                     {
-                        int red_f = Mapper.MapInt(v, minValue, midValue, _parent.Settings.FuelMap_color_low.R, _parent.Settings.FuelMap_color_mid.R);
-                        int grn_f = Mapper.MapInt(v, minValue, midValue, _parent.Settings.FuelMap_color_low.G, _parent.Settings.FuelMap_color_mid.G);
-                        int blu_f = Mapper.MapInt(v, minValue, midValue, _parent.Settings.FuelMap_color_low.B, _parent.Settings.FuelMap_color_mid.B);
-                        byte red = (byte) red_f;
-                        byte grn = (byte) grn_f;
-                        byte blu = (byte) blu_f;
+                        byte red = (byte)Mapper.MapInt(v, minValue, midValue, _parent.Settings.FuelMap_color_low.R, _parent.Settings.FuelMap_color_mid.R);
+                        byte grn = (byte)Mapper.MapInt(v, minValue, midValue, _parent.Settings.FuelMap_color_low.G, _parent.Settings.FuelMap_color_mid.G);
+                        byte blu = (byte)Mapper.MapInt(v, minValue, midValue, _parent.Settings.FuelMap_color_low.B, _parent.Settings.FuelMap_color_mid.B);
                         _mapColor[m, n] = Color.FromArgb(red, grn, blu);
                     }
                     else if (v > midValue)
                     {
-                        int red_f = Mapper.MapInt(v, midValue, maxValue, _parent.Settings.FuelMap_color_mid.R, _parent.Settings.FuelMap_color_high.R);
-                        int grn_f = Mapper.MapInt(v, midValue, maxValue, _parent.Settings.FuelMap_color_mid.G, _parent.Settings.FuelMap_color_high.G);
-                        int blu_f = Mapper.MapInt(v, midValue, maxValue, _parent.Settings.FuelMap_color_mid.B, _parent.Settings.FuelMap_color_high.B);
-                        byte red = (byte) red_f;
-                        byte grn = (byte) grn_f;
-                        byte blu = (byte) blu_f;
+                        byte red = (byte)Mapper.MapInt(v, midValue, maxValue, _parent.Settings.FuelMap_color_mid.R, _parent.Settings.FuelMap_color_high.R);
+                        byte grn = (byte)Mapper.MapInt(v, midValue, maxValue, _parent.Settings.FuelMap_color_mid.G, _parent.Settings.FuelMap_color_high.G);
+                        byte blu = (byte)Mapper.MapInt(v, midValue, maxValue, _parent.Settings.FuelMap_color_mid.B, _parent.Settings.FuelMap_color_high.B);
                         _mapColor[m, n] = Color.FromArgb(red, grn, blu);
                     }
 
@@ -477,8 +471,7 @@ namespace MapInterface.Classes
                     int xMin = _scaleX[colMin];
                     int xMax = _scaleX[colMax];
                     int xVal = _scaleX[col];
-                    int val = Mapper.MapInt(xVal, xMin, xMax, v1, v2);
-                    _map[row, col] = val;
+                    _map[row, col] = Mapper.MapInt(xVal, xMin, xMax, v1, v2);
                 }
             }
         }

@@ -315,8 +315,7 @@ namespace MapInterface.Classes
                 return 255;
             }
 
-            int top = _interpolationValues.Count();
-            return _interpolationValues.ElementAt(top-1).RawVoltage;
+            return _interpolationValues.ElementAt(_interpolationValues.Count() - 1).RawVoltage;
         }
     }     
 

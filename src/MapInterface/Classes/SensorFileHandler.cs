@@ -218,8 +218,7 @@ namespace MapInterface.Classes
                 dataPoints.Add(dataPoint);
 
                 var rawVoltage = new XElement("rawVoltage");
-                byte r = interpolationValues.ElementAt(i).RawVoltage;
-                rawVoltage.Value = r.ToString(CultureInfo.InvariantCulture).Replace(',','.');
+                rawVoltage.Value = interpolationValues.ElementAt(i).RawVoltage.ToString(CultureInfo.InvariantCulture).Replace(',','.');
                 dataPoint.Add(rawVoltage);
 
                 var sensorValue = new XElement("sensorValue")

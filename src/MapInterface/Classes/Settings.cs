@@ -655,8 +655,7 @@ namespace MapInterface.Classes
 
                     if (goodValue)
                     {
-                        var setting = (parsedVal == 1);
-                        Logging_DataChannels[i] = setting;
+                        Logging_DataChannels[i] = (parsedVal == 1);
                     }
                     else
                     {

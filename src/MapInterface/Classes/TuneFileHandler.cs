@@ -1244,8 +1244,7 @@ namespace MapInterface.Classes
                 if (_updateVersion) _slot.SetValue(_slotValueInt.ToString());
                 else
                 {
-                    string _tuneVersion = _activeTuneVersion;
-                    if (_tuneVersion == "1.00" && _slotValueInt > 10) _slotValueInt = 0; //change incompatible data channel slots back to default==0 on old file saving
+                    if (_activeTuneVersion == "1.00" && _slotValueInt > 10) _slotValueInt = 0; //change incompatible data channel slots back to default==0 on old file saving
                     _slot.SetValue(_slotValueInt.ToString());
                 }
                 
