@@ -146,8 +146,8 @@ namespace MapInterface.Tests
 
             Assert.Equal(-40, converter.CelsiusToFahrenheit(-40));
             Assert.Equal(212, converter.CelsiusToFahrenheit(100));
-            Assert.Equal(100, converter.FahrenheitToCelcius(212));
-            Assert.Equal(-18, converter.FahrenheitToCelcius(0));
+            Assert.Equal(100, converter.FahrenheitToCelsius(212));
+            Assert.Equal(-18, converter.FahrenheitToCelsius(0));
         }
 
         [Fact]

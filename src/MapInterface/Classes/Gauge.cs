@@ -304,7 +304,7 @@ namespace MapInterface.Classes {
 
         public int GetValueRaw() {
             if(_temperatureConverter == null) return _currentValue;
-            return _temperatureConverter.FahrenheitToCelcius(_currentValue);
+            return _temperatureConverter.FahrenheitToCelsius(_currentValue);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace MapInterface.Classes
             return (int)Math.Round(celsius * 9.0 / 5.0 + 32.0, MidpointRounding.AwayFromZero);
         }
 
-        public int FahrenheitToCelcius(int fahrenheit)
+        public int FahrenheitToCelsius(int fahrenheit)
         {
             return (int)Math.Round((fahrenheit - 32.0) * 5.0 / 9.0, MidpointRounding.AwayFromZero);
         }
